@@ -1,0 +1,13 @@
+namespace Elvalin.Kiosk.Core.Models.Services.Messages
+{
+    /// <summary>
+    /// The configuration of one published topic.
+    /// </summary>
+    public class TopicsConfig
+    {
+        /// <summary>Name.</summary>
+        public global::System.String Name { get; set; }
+
+        public int Throttling { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using Elvalin.Kiosk.Core.Models.Services.Device;
+using Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services;
+using Newtonsoft.Json;
+
+namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
+{
+    public class ZenrivanDeviceInfo : DeviceInfo
+    {
+        /// <summary>
+        /// Hides the base Status, so callers holding a DeviceInfo reference read the base value
+        /// instead.
+        /// </summary>
+        public new DeviceStatusEnum Status => ZenrivanDevice != null && ZenrivanDevice.IsReady
+            ? DeviceStatusEnum.READY : DeviceStatusEnum.ERR;
+
+        public bool Activated { get; set; }
+
+        /// <summary>
+        /// The driver stays out of saved JSON.
+        /// </summary>
+        [JsonIgnore]
+        public ZenrivanDevice? ZenrivanDevice { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+using Elvalin.Kiosk.Core.Models.Enums;
+using Elvalin.Kiosk.Core.Models.Services.Device;
+using Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models;
+using Elvalin.Kiosk.SmartLocker.Models.Configuration;
+
+namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
+{
+    /// <summary>
+    /// One entry per reader board; the reader and its channel settings are filled by SetDevices.
+    /// </summary>
+    public class RFIDChannelDeviceInfo : DeviceInfo
+    {
+        /// <summary>
+        /// Hides the base Status, so callers holding a DeviceInfo reference see the base value
+        /// instead; this one is Online only while a reader is attached and ready.
+        /// </summary>
+        public new DeviceStatusEnum Status
+        {
+            get
+            {
+                if (ReaderDevice != null && ReaderDevice.IsReady)
+                    return DeviceStatusEnum.Online;
+                return DeviceStatusEnum.Offline;
+            }
+        }
+
+        public bool Activated { get; set; }
+
+        // Сслыку на физическое устройство
+        public IRFIDDevice ReaderDevice { get; set; }
+        public DeviceChannelInfo Channel { get; set; }
+    }
+
+}

@@ -1,0 +1,42 @@
+using SdkApi.Modules.Zenrivan.C001.Device.Eumn;
+using SdkApi.Share.Comm.CustomConvert;
+
+namespace SdkApi.Modules.Zenrivan.C001.Device.Msg;
+
+/// <summary>
+/// Rs485Light command tag 2 with a two-byte light number.
+/// </summary>
+public class Req485LightOff : ReqBase
+{
+    public byte[] LightNum { get; set; }
+
+    private ushort lightNum_Int = 0;
+
+    /// <summary>
+    /// Setting this also replaces LightNum with the two bytes of the value.
+    /// </summary>
+    public ushort LightNum_Int
+    {
+        get => lightNum_Int;
+        set
+        {
+            lightNum_Int = value;
+            LightNum = DataConverts.Ushort2Bytes(value);
+        }
+    }
+
+    public Req485LightOff()
+    {
+        CmdType = eCmdType.Rs485Light;
+        CmdTag = 2;
+    }
+
+    /// <summary>
+    /// LightNum must hold at least 2 bytes; only the first two are sent.
+    /// </summary>
+    internal override void SendPacked()
+    {
+        CmdData = new byte[2];
+        Array.Copy(LightNum, CmdData, 2);
+    }
+}
