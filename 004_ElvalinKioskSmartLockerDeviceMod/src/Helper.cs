@@ -12,21 +12,18 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Models
         {
             switch (deviceStatus)
             {
-                // Online maps to Undefined, not Ready.
-                case DeviceStatusEnum.Online:
-                    return DeviceStateEnum.Undefined;
+                // Ready maps to Unknown, not Online.
+                case DeviceStatusEnum.Ready:
+                    return DeviceStateEnum.Unknown;
                 case DeviceStatusEnum.Installed:
                 case DeviceStatusEnum.Prepared:
                 case DeviceStatusEnum.UnPrepared:
-                    return DeviceStateEnum.Ready;
-                case DeviceStatusEnum.Failed:
-                    return DeviceStateEnum.Failed;
-                // Error maps to Stalled, while Failed stays Failed.
+                    return DeviceStateEnum.Online;
                 case DeviceStatusEnum.Error:
-                    return DeviceStateEnum.Stalled;
+                    return DeviceStateEnum.Error;
             }
-            // Any status not listed above also yields Undefined.
-            return DeviceStateEnum.Undefined;
+            // Any status not listed above also yields Unknown.
+            return DeviceStateEnum.Unknown;
         }
     }
 }

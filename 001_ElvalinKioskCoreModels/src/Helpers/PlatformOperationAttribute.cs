@@ -11,6 +11,8 @@ namespace Elvalin.Kiosk.Core.Models.Helpers
 
         public Type Parameters { get; }
 
+        public string description { get; set; }
+
         /// <summary>
         /// Parameterless form leaves Name and Parameters null.
         /// </summary>

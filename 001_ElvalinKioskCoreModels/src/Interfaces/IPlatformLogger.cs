@@ -12,4 +12,11 @@ namespace Elvalin.Kiosk.Core.Models.Interfaces
         void LogTrace(string message);
         void LogCritical(string message);
     }
+
+    /// <summary>
+    /// The logger the platform hands to a service, named after that service.
+    /// </summary>
+    public interface IPlatformLogger<out T> : IPlatformLogger
+    {
+    }
 }

@@ -11,5 +11,8 @@ namespace Elvalin.Kiosk.Core.Models.Services.Device
         Warning,
         Error,
         Offline,
+        Installed,
+        Prepared,
+        UnPrepared,
     }
 }

@@ -53,7 +53,7 @@ public class SystemServices : ISystemServices
         if (Services.Count > 0) return;
 
         // The parameter is not used; the mode comes from Utils.IsDevelopment.
-        IsDevelopmentMode = Utils.IsDevelopment;
+        IsDevelopmentMode = Helpers.Utils.IsDevelopment;
 
         // In development mode the platform entry is not added, so EmitServiceStarted matches the
         // platform by its code instead.
@@ -63,7 +63,7 @@ public class SystemServices : ISystemServices
             {
                 Name = "services.platform",
                 Code = SystemServices.PLATFORM_SERVICE_CODE,
-                ExePath = Path.Combine(Utils.ExePath, Utils.StartupExe),
+                ExePath = Path.Combine(Helpers.Utils.ExePath, Helpers.Utils.StartupExe),
                 Arguments = SystemServices.PLATFORM_SERVICE_CODE,
                 Type = SystemServiceTypeEnum.Platform
             });
@@ -269,7 +269,7 @@ public class SystemServices : ISystemServices
             // Matches "user pid args" lines; the header line has no numeric PID, so it never
             // matches.
             var regex = new System.Text.RegularExpressions.Regex("^([\\w\\-]+)\\s+(\\d+)\\s+(.*)",
-      System.Text.RegularExpressions.RegexOptions.Singleline);
+      System.Text.RegularExpressions.RegexOptions.Multiline);
 
             var output = p.StandardOutput.ReadToEnd();
 
@@ -279,8 +279,7 @@ public class SystemServices : ISystemServices
 
             var result = new List<SystemProcessInfo>();
 
-            // Singleline lets '.' match newlines and '^' anchors only at the start of the text, so
-            // at most one match is produced and its command group takes in the rest of the output.
+            // Multiline anchors '^' at each line, so every process line gives one match.
             var matches = regex.Matches(output);
 
             foreach (System.Text.RegularExpressions.Match match in matches)
