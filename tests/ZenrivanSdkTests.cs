@@ -123,7 +123,7 @@ namespace Elvalin.Kiosk.Tests
                 new[] { Next<Res485Lock>(), Next<Res485Lock>() }.Select(r => (r.LockCmd, r.LockNum)));
             board.CloseLock(2);
             var shut = Next<Res485Lock>();
-            Assert.Equal((e485LockCmd.ShutLock, (byte)2, online.DevIp), (shut.LockCmd, shut.LockNum, shut.DevIp));
+            Assert.Equal((e485LockCmd.GetLockStaus, (byte)2, online.DevIp), (shut.LockCmd, shut.LockNum, shut.DevIp));
 
             board.SendCard("a1b2c3d4");
             Assert.Equal("A1B2C3D4", Next<ResHFCard>().IDNumStr);

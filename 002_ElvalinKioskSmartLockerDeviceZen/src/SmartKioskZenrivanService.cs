@@ -1,11 +1,9 @@
 using Elvalin.Kiosk.Core.Models.Enums;
-using Elvalin.Kiosk.Core.Models.Extensions;
 using Elvalin.Kiosk.Core.Models.Interfaces;
 using Elvalin.Kiosk.Core.Models.Requests.Messages;
 using Elvalin.Kiosk.Core.Models.Responses;
 using Elvalin.Kiosk.Core.Models.Services.Device;
 using Elvalin.Kiosk.Core.Models.Services.Messages;
-using Elvalin.Kiosk.Core.Models.Services.Settings;
 using Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services;
 using Elvalin.Kiosk.SmartLocker.Device.Locks;
 using Elvalin.Kiosk.SmartLocker.Device.Models;
@@ -39,7 +37,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
 
         public override string Name => "Device.Zenrivan";
 
-        public override ServiceTypeEnum ServiceProcessorType => ServiceTypeEnum.ServiceTask;
+        public override ServiceTypeEnum ServiceProcessorType => ServiceTypeEnum.Native;
 
         /// <summary>
         /// These names tell the platform which roles the service fills. "INTERFACE_RFID" advertises
@@ -183,7 +181,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                     {
                         Channel = lockId,
                         State = (int)device.ZenrivanDevice.GetState(lockId),
-                        DeviceType = DeviceControllerTypeEnum.LOCK
+                        DeviceType = DeviceControllerTypeEnum.Lock
                     });
                 }
 
@@ -489,8 +487,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
 
             device = this.Devices.FirstOrDefault(t => t.SerialNumber == serialNumber);
 
-            // Every channel is assumed to return state. Only ONLINE counts as INFO, and any other
-            // state is reported as UNWNOWN.
+            // Every channel is assumed to return state. Only Online counts as Info, and any other
+            // state is reported as Warning.
             for (var i = 0; i < device.ZenrivanDevice.RFID.Count; i++)
             {
                 var rdr = device.ZenrivanDevice.GetChannel(i + 1);
@@ -498,8 +496,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                 DeviceEventTypeEnum evtype =
                     rdr.State switch
                     {
-                        RfidChannelStateEnum.ONLINE => DeviceEventTypeEnum.INFO,
-                        _ => DeviceEventTypeEnum.UNWNOWN,
+                        RfidChannelStateEnum.Online => DeviceEventTypeEnum.Info,
+                        _ => DeviceEventTypeEnum.Warning,
                     };
                 var tagsStr = $"RFID Канал {i + 1}: " + rdr.State.ToString();
                 if(rdr.Tags.Length > 0)
@@ -513,14 +511,14 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                 var rdr = device.ZenrivanDevice.GetState(i + 1);
                 var rdrid = (i + 1).ToString();
 
-                // An open lock is reported as CRITICAL, a closed one as INFO, and anything else as
-                // UNWNOWN.
+                // An open lock is reported as Error, a closed one as Info, and anything else as
+                // Warning.
                 DeviceEventTypeEnum evtype =
                     rdr switch
                     {
-                        LockStatusEnum.Close => DeviceEventTypeEnum.INFO,
-                        LockStatusEnum.Open => DeviceEventTypeEnum.CRITICAL,
-                        _ => DeviceEventTypeEnum.UNWNOWN,
+                        LockStatusEnum.Close => DeviceEventTypeEnum.Info,
+                        LockStatusEnum.Open => DeviceEventTypeEnum.Error,
+                        _ => DeviceEventTypeEnum.Warning,
                     };
 
                 events.Add(new DeviceEvent() { Type = evtype, Message = $"Lock Канал #{i + 1}: " + rdr.ToString() });
@@ -584,10 +582,10 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                 for (var i = 0; i < device.ZenrivanDevice.RFID.Count; i++)
                 {
                     var rdr = device.ZenrivanDevice.GetChannel(i + 1);
-                    // Only ONLINE channels are offered as targets, and only their tags appear in
+                    // Only Online channels are offered as targets, and only their tags appear in
                     // the EPC list. Tags on offline channels cannot be picked for RemoveTag or
                     // MoveTag here.
-                    if (rdr.State != RfidChannelStateEnum.ONLINE)
+                    if (rdr.State != RfidChannelStateEnum.Online)
                         continue;
 
                     var rdrid = (i + 1).ToString();
@@ -604,19 +602,16 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                     {
                         new DeviceConfig()
                         {
-                            // The parameter is named "ChannelId" and "Epc" here, while
-                            // PerformAction looks up "channelId" and "epc". The caller has to send
-                            // the lowercase keys.
-                            Type = DeviceParameterTypeEnum.SELECT,
-                            Name = "ChannelId",
+                            Type = DeviceParameterTypeEnum.@enum,
+                            Name = "channelId",
                             Values = channelsWithoutTagsList.ToArray(),
                             Enabled = true,
                             Description = "Channel"
                         },
                         new DeviceConfig()
                         {
-                            Type = DeviceParameterTypeEnum.STRING,
-                            Name = "Epc",
+                            Type = DeviceParameterTypeEnum.@string,
+                            Name = "epc",
                             Enabled = true,
                             Description = "Tag (epc)"
                         }
@@ -632,8 +627,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                     {
                         new DeviceConfig()
                         {
-                            Type = DeviceParameterTypeEnum.SELECT,
-                            Name = "Epc",
+                            Type = DeviceParameterTypeEnum.@enum,
+                            Name = "epc",
                             Values = epcList.ToArray(),
                             Enabled = true,
                             Description = "Tag (epc)"
@@ -650,16 +645,16 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                     {
                         new DeviceConfig()
                         {
-                            Type = DeviceParameterTypeEnum.SELECT,
-                            Name = "ChannelId",
+                            Type = DeviceParameterTypeEnum.@enum,
+                            Name = "channelId",
                             Values = channelsWithoutTagsList.ToArray(),
                             Enabled = true,
                             Description = "Channel"
                         },
                         new DeviceConfig()
                         {
-                            Type = DeviceParameterTypeEnum.SELECT,
-                            Name = "Epc",
+                            Type = DeviceParameterTypeEnum.@enum,
+                            Name = "epc",
                             Values = epcList.ToArray(),
                             Enabled = true,
                             Description = "Tag (epc)"
@@ -716,21 +711,21 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                                     {
                                         Name = "Timeout",
                                         Description = "RFID reader timeout",
-                                        Type = DeviceParameterTypeEnum.STRING,
+                                        Type = DeviceParameterTypeEnum.@string,
                                         Value = timeout
                                     },
                                     new DeviceConfig()
                                     {
                                         Name = "RestartInterval",
                                         Description = "RFID restart scan interval",
-                                        Type = DeviceParameterTypeEnum.STRING,
+                                        Type = DeviceParameterTypeEnum.@string,
                                         Value = restartInterval
                                     },
                                     new DeviceConfig()
                                     {
                                         Name = "CombineTags",
                                         Description = "Combine tags in session",
-                                        Type = DeviceParameterTypeEnum.BOOLEAN,
+                                        Type = DeviceParameterTypeEnum.@bool,
                                         Value = CombineTags
                                     }
                                 }
@@ -748,8 +743,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                                         {
                                             new DeviceConfig()
                                             {
-                                                Type = DeviceParameterTypeEnum.SELECT,
-                                                Name = "ChannelId",
+                                                Type = DeviceParameterTypeEnum.@enum,
+                                                Name = "channelId",
                                                 Values = openLockList.ToArray(),
                                                 Enabled = true,
                                                 Description = "Channel"
@@ -766,8 +761,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                                         {
                                             new DeviceConfig()
                                             {
-                                                Type = DeviceParameterTypeEnum.SELECT,
-                                                Name = "ChannelId",
+                                                Type = DeviceParameterTypeEnum.@enum,
+                                                Name = "channelId",
                                                 Values = closeLockList.ToArray(),
                                                 Enabled = true,
                                                 Description = "Channel"
@@ -790,7 +785,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                                         {
                                             new DeviceConfig()
                                             {
-                                                Type = DeviceParameterTypeEnum.STRING,
+                                                Type = DeviceParameterTypeEnum.@string,
                                                 Name = "cardNumber",
                                                 Enabled = true,
                                                 Description = "Card number"

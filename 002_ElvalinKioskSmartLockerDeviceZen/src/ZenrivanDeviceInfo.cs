@@ -11,7 +11,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
         /// instead.
         /// </summary>
         public new DeviceStatusEnum Status => ZenrivanDevice != null && ZenrivanDevice.IsReady
-            ? DeviceStatusEnum.READY : DeviceStatusEnum.ERR;
+            ? DeviceStatusEnum.Ready : DeviceStatusEnum.Error;
 
         public bool Activated { get; set; }
 

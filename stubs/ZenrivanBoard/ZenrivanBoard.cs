@@ -52,12 +52,13 @@ namespace ZenrivanBoardStandIn
         public void SendCard(string hex) => Send(0x04, 0x01, Convert.FromHexString(hex));
 
         /// <summary>
-        /// The board's own report that a lock was shut.
+        /// Reports a lock as shut: a 485 lock-state report with its number, or the status report
+        /// of a board with one lock.
         /// </summary>
         public void CloseLock(int lockNum)
         {
             if (Rs485Locks > 0)
-                Send(0x0D, 0x03, new[] { (byte)lockNum });
+                Send(0x0D, 0x02, new[] { (byte)lockNum });
             else
                 Send(0x01, 0x02, new byte[] { 2 });
         }

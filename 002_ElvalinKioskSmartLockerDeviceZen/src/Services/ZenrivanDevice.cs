@@ -111,7 +111,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
         public void Server_dNotifyDeviceOnline(ResDevOnline obj)
         {
             LogResp("DeviceOnline", obj);
-            State = DeviceStateEnum.Ready;
+            State = DeviceStateEnum.Online;
 
             // A controller that reconnects keeps its MAC entry and only updates its IP.
             if (!Devices.ContainsKey(obj.MacStr))
@@ -122,6 +122,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
             {
                 Devices[obj.MacStr] = obj.DevIp;
             }
+            ScanChannels();
 
             if (Lock.Method == "one")
             {
@@ -137,23 +138,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
 
             switch ((eRFID)obj.CmdTag)
             {
-                case eRFID.RFIDStatusInquiry:
-                    break;
-                case eRFID.Set_UHT1Param:
-                    break;
-                case eRFID.Read_UHT1Param:
-                    break;
-                case eRFID.UHF1_Set_Freq_Region:
-                    break;
-                case eRFID.UHF1_Read_Freq_Region:
-                    break;
-                case eRFID.UHF1_Set_AntPower:
-                    break;
-                case eRFID.UHF1_Read_AntPower:
-                    break;
-                case eRFID.UHF1_InventorySingle_Software:
-                    break;
-                case eRFID.PushRealInventoryEnd:
+                case eRFID.EndRead:
                     {
                         Logger.LogDebug("Inventory ended");
                         // Only a stop requested through StopAsyncInventory releases
@@ -171,22 +156,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
                         }
                         break;
                     }
-                case eRFID.UHF1_Inventory_Software:
-                    break;
-                case eRFID.UHF2_Set_Freq_Region:
-                case eRFID.UHF2_Read_Freq_Region:
-                case eRFID.UHF2_Set_AntPower:
-                case eRFID.UHF2_Read_AntPower:
-                case eRFID.UHF2_InventorySingle_Software:
-                case eRFID.UHF2_Inventory_Software:
-                case eRFID.UHF3_Set_Freq_Region:
-                case eRFID.UHF3_Read_Freq_Region:
-                case eRFID.UHF3_Set_AntPower:
-                case eRFID.UHF3_Read_AntPower:
-                case eRFID.UHF3_InventorySingle_Software:
-                case eRFID.UHF3_Inventory_Software:
-                    break;
-                case eRFID.PushInventorySingle:
+                case eRFID.RealEpc:
                     {
                         ChannelInfo channel = null;
 
@@ -249,12 +219,12 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
                 {
                     case 2:
                         {
-                            channel.Status = LockStatusEnum.Locked;
+                            channel.Status = LockStatusEnum.Close;
                             break;
                         }
                     case 1:
                         {
-                            channel.Status = LockStatusEnum.Unlocked;
+                            channel.Status = LockStatusEnum.Open;
                             channel.LastOpen = DateTime.Now;
                             break;
                         }
@@ -286,24 +256,16 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
 
                 switch (obj.LockCmd)
                 {
-                    case e485LockCmd.Card:
-                    case e485LockCmd.FingerprintIntensity1:
-                    case e485LockCmd.FingerprintIntensity3:
-                    case e485LockCmd.PasswordIntensity3:
+                    case e485LockCmd.Unlock:
                         {
-                            channel.Status = LockStatusEnum.Unlocked;
+                            channel.Status = LockStatusEnum.Open;
                             channel.LastOpen = DateTime.Now;
                             break;
                         }
-                    case e485LockCmd.None:
-                        {
-                            // пропснули открытие
-                            break;
-                        }
                     // A state reply is taken as the lock being closed.
-                    case e485LockCmd.GetState:
+                    case e485LockCmd.GetLockStaus:
                         {
-                            channel.Status = LockStatusEnum.Locked;
+                            channel.Status = LockStatusEnum.Close;
                             break;
                         }
                 }
@@ -314,7 +276,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
         {
         }
 
-        public bool IsReady => State == DeviceStateEnum.Ready;
+        public bool IsReady => State == DeviceStateEnum.Online;
         public DeviceStateEnum State { get; set; }
 
         private SingleLockResponse GetResponse(int channelId)
@@ -322,9 +284,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
             CykecoLockState lockState = LockStates.FirstOrDefault(t => t.Channel == channelId);
             LockMessage message = new LockMessage()
             {
-                MessageType = MessageType.SendKeyCommand,
+                MessageType = MessageType.OpenLock,
                 BoardId = 0,
-                Data = new byte[] { 0, (byte)channelId, (byte)lockState.Status }
+                Data = new byte[] { 0, (byte)channelId, (byte)(lockState?.Status ?? LockStatusEnum.Unknown) }
             };
             return new SingleLockResponse(message.Message());
         }
@@ -343,7 +305,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
         public SingleLockResponse CloseLock(int channelId)
         {
             var channel = LockStates.FirstOrDefault(t => t.Channel == channelId);
-            channel.Status = LockStatusEnum.Locked;
+            channel?.Status = LockStatusEnum.Close;
 
             return GetResponse(channelId);
         }
@@ -366,7 +328,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
                     {
                         foreach (var channel in LockStates)
                         {
-                            channel.Status = LockStatusEnum.Unlocked;
+                            channel.Status = LockStatusEnum.Open;
                         }
                         break;
                     }
@@ -384,7 +346,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
                     }
             }
 
-            return GetStateResponse(MessageType.SendKeysCommands);
+            return GetStateResponse(MessageType.OpenAllLocks);
         }
 
         public SingleLockResponse OpenLock(int channelId)
@@ -396,7 +358,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
             {
                 case "mock":
                     {
-                        channel.Status = LockStatusEnum.Unlocked;
+                        channel.Status = LockStatusEnum.Open;
                         break;
                     }
                 case "one":
@@ -421,7 +383,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
                 OpenLock(c);
             }
 
-            return GetStateResponse(MessageType.SendMultipleKeyCommands);
+            return GetStateResponse(MessageType.OpenFewLocks);
         }
 
         public AllLockResponse ReadAllLocks()
@@ -445,7 +407,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
 
             LockMessage message = new LockMessage()
             {
-                MessageType = MessageType.GetStateAlterable,
+                MessageType = MessageType.ReadAllLocks,
                 BoardId = 0,
                 Data = data2.ToArray()
             };
@@ -552,8 +514,19 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
             }
         }
 
+        /// <summary>
+        /// RFID channels are usable while a board is connected, and always in mock mode.
+        /// </summary>
         public void ScanChannels()
         {
+            lock (RFIDChannels)
+            {
+                var online = RFID.Method == "mock" || Devices.Count > 0;
+                foreach (var channel in RFIDChannels)
+                {
+                    channel.State = online ? RfidChannelStateEnum.Online : RfidChannelStateEnum.Offline;
+                }
+            }
         }
 
         public void SetChannelInventory(int channelId, TagInfo[] tags)
@@ -577,7 +550,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
                 {
                     // Channels are numbered from 1 so that they match antenna ids and lock
                     // numbers.
-                    RFIDChannels.Add(new ChannelInfo { ChannelId = i + 1, State = RfidChannelStateEnum.Disabled });
+                    RFIDChannels.Add(new ChannelInfo { ChannelId = i + 1, State = RfidChannelStateEnum.Offline });
                 }
             }
 
@@ -586,7 +559,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
                 LockStates.Clear();
                 for (int i = 0; i < Lock.Count; i++)
                 {
-                    LockStates.Add(new CykecoLockState { Channel = i + 1, Status = LockStatusEnum.Locked });
+                    LockStates.Add(new CykecoLockState { Channel = i + 1, Status = LockStatusEnum.Close });
                 }
             }
         }
@@ -664,17 +637,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
                         }
                     default:
                         {
-                            int ants = 0;
-
-                            foreach (var ch in RFIDChannels.Select(t => t.ChannelId))
-                            {
-                                // Each channel sets one bit of the antenna mask, channel 1 being
-                                // bit 0: with four channels the mask is 0b1111, which is 15.
-                                ants |= 1 << (int)(ch - 1);
-                            }
-
-                            // ReadTime is cast to a byte, so RestartInterval above 255 wraps.
-                            Server.SendAsync(Devices.First().Value, new ReqRfidMoreAntInventory() { ReadTime = (byte)RestartInterval, AntNum = DataConverts.Int_To_Bytes(ants) });
+                            // Channel n is antenna n. ReadTime is cast to a byte, so RestartInterval
+                            // above 255 wraps.
+                            Server.SendAsync(Devices.First().Value, new ReqRfidMoreAntInventory() { ReadTime = (byte)RestartInterval, AntNum = RFIDChannels.Select(t => (byte)t.ChannelId).ToArray() });
                             break;
                         }
                 }
