@@ -203,6 +203,8 @@ namespace KioskHost
             Service = serviceName switch
             {
                 "Device.Zenrivan" => new SmartKioskZenrivanService(new ConsoleLogger<SmartKioskZenrivanService>(), ServiceManager, Processor, Configuration),
+                "RFIDDevice.Silion" => new Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services.SmartKioskRFIDService(
+                    new ConsoleLogger<Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services.SmartKioskRFIDService>(), ServiceManager, Processor, Configuration),
                 _ => throw new ArgumentException($"Unknown service {serviceName}")
             };
             ServiceManager.RegisterService(Service);

@@ -56,9 +56,9 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
                 return DeviceStateEnum.Offline;
 
             if (Channels.Count is 0)
-                return DeviceStateEnum.NoAvailable;
+                return DeviceStateEnum.Unknown;
 
-            if (Channels.Any(t => t.State is RfidChannelStateEnum.Error))
+            if (Channels.Any(t => t.State is RfidChannelStateEnum.Offline))
                 return DeviceStateEnum.Error;
 
             return DeviceStateEnum.Online;
@@ -121,7 +121,7 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
 
                     // Unknown keys are logged and skipped, and a failing parameter does not stop
                     // the remaining ones from being applied.
-                    if (item.Key.GetEnumByEnumMemberValue<RfidParameterName>(true) is {} param)
+                    if (ParamResolver.GetEnumByEnumMemberValue<RfidParameterName>(item.Key, true) is {} param)
                         Gate.SetParameterAsync(new RfidParameter<object>
                         {
                             RfidParameterName = param,
@@ -143,9 +143,9 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
     // scan all channels (Channel Scan Mode)
     public void ScanChannels()
     {
-        // errorFlag is true and never changes, so any channel that completes its request marks the
-        // whole scan as erroneous in the final state.
-        var errorFlag = true;
+        // errorFlag is raised by the first channel that answers with an error code and stays up,
+        // so such a channel leaves the reader in Error after the scan.
+        var errorFlag = false;
         if (Gate == null) return;
         if (!SetState(RfidDeviceState.ChannelScan)) return;
 
@@ -169,7 +169,7 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
                         switch (task.Result.ErrCode)
                         {
                             case 0:
-                                channel.State = RfidChannelStateEnum.Idle;
+                                channel.State = RfidChannelStateEnum.Online;
                                 break;
                             case 100003:
                                 // A reader error 100003 triggers a full reboot and reconfigure,
@@ -187,7 +187,8 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
                             case 20010: break;
                             default:
                                 Logger.LogError($"Error code: {task.Result.ErrCode} for {channel.ChannelId}"); 
-                                channel.State = RfidChannelStateEnum.Error;
+                                errorFlag = true;
+                                channel.State = RfidChannelStateEnum.Offline;
                                 break;
                         }
                     }
@@ -208,7 +209,7 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
                     lock (Channels)
                     {
                         Logger.LogError($"Exception: {channel.ChannelId} -- " + e.Message);
-                        channel.State = RfidChannelStateEnum.Error;
+                        channel.State = RfidChannelStateEnum.Offline;
                     }
                 }
         }
@@ -246,7 +247,7 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
 
         lock (Channels)
         {
-            activeChannels = Channels.Where(t => t.State is RfidChannelStateEnum.Idle).Select(t => t.ChannelId).ToArray();
+            activeChannels = Channels.Where(t => t.State is RfidChannelStateEnum.Online).Select(t => t.ChannelId).ToArray();
         }
         var task = Gate.GetInventoryAsync(new GetInventoryRequest {Antennas = activeChannels, Timeout=ScanInterval});
         task.Wait();
@@ -308,6 +309,19 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
         }
     }
 
+    /// <summary>
+    /// Replaces a channel's tags; an unknown channel id is ignored.
+    /// </summary>
+    public void SetChannelInventory(int channelId, TagInfo[] tags)
+    {
+        lock (Channels)
+        {
+            var channel = Channels.FirstOrDefault(t => t.ChannelId == channelId);
+            if (channel is not null)
+                channel.Tags = tags;
+        }
+    }
+
     public void SetConfig(string address, int maxChannels)
     {
         
@@ -319,11 +333,11 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
         
         lock (Channels)
         {
-            // Every channel starts as Error and only becomes Idle after a successful scan, so
+            // Every channel starts as Offline and only becomes Online after a successful scan, so
             // inventory ignores channels that were never checked.
             Channels.Clear();
             for (var i = 0; i < maxChannels; i++)
-                Channels.Add(new ChannelInfo {ChannelId = i + 1, State = RfidChannelStateEnum.Error});
+                Channels.Add(new ChannelInfo {ChannelId = i + 1, State = RfidChannelStateEnum.Offline});
         }
     }
 
@@ -341,7 +355,7 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
         int[] activeChannels;
         lock (Channels)
         {
-            activeChannels = Channels.Where(t => t.State is RfidChannelStateEnum.Idle).Select(t => t.ChannelId).ToArray();
+            activeChannels = Channels.Where(t => t.State is RfidChannelStateEnum.Online).Select(t => t.ChannelId).ToArray();
         }
 
         var request = new StartAsynceInventoryRequest { Antennas = activeChannels };
@@ -422,7 +436,7 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
 
         lock (Channels)
         {
-            activeChannels = Channels.Where(t => t.State is RfidChannelStateEnum.Idle).Select(t => t.ChannelId).ToArray();
+            activeChannels = Channels.Where(t => t.State is RfidChannelStateEnum.Online).Select(t => t.ChannelId).ToArray();
         }
 
         var task = Gate.GetAsyncTagsAsync();
@@ -455,8 +469,8 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
 
                         itemList.Add(firstItem);
                     }
-                    // Channels not in Idle have their tags cleared, so a channel that went into
-                    // Error stops reporting stale contents.
+                    // Channels not Online have their tags cleared, so a channel that went
+                    // Offline stops reporting stale contents.
                     foreach (var ch in Channels)
                     {
                         if (!activeChannels.Contains(ch.ChannelId))

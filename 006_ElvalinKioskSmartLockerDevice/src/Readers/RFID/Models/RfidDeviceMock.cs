@@ -7,7 +7,6 @@ using Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Models;
 
 using System.Linq;
 using Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models.Http;
-using Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models.Http.ActiveMode;
 using System.Threading.Tasks;
 using System.Net.Http;
 
@@ -43,12 +42,12 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
         {
             get
             {
-                // Checks go in priority order: offline first, then no channels, then any idle
-                // channel reported as Exception.
+                // Checks go in priority order: offline first, then no channels, then any Offline
+                // channel reported as Error.
                 if (Online == false) return DeviceStateEnum.Offline;
-                if (Channels.Count == 0) return DeviceStateEnum.Idle;
-                if (Channels.Any(t=>t.State == RfidChannelStateEnum.Idle)) return DeviceStateEnum.Exception;
-                return DeviceStateEnum.Ready;
+                if (Channels.Count == 0) return DeviceStateEnum.Unknown;
+                if (Channels.Any(t=>t.State == RfidChannelStateEnum.Offline)) return DeviceStateEnum.Error;
+                return DeviceStateEnum.Online;
             }
         }
 
@@ -81,7 +80,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
         /// <param name="maxChannels">채널 수</param>
         public RFIDDeviceMock(string address, int maxChannels)
         {
-            // This builds a gate and resets all channels to Idle, and Online stays false.
+            // This builds a gate and resets all channels to Offline, and Online stays false.
             SetConfig(address, maxChannels);
         }
        
@@ -104,16 +103,16 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
                 {
                     lock (Channels)
                     {
-                        // Fakes the state: every third channel (3, 6, 9 …) is Idle and the rest
-                        // are Available, so with 6 channels State returns Exception.
-                        channel.State = channel.ChannelId % 3 == 0 ? RfidChannelStateEnum.Idle : RfidChannelStateEnum.Available;
+                        // Fakes the state: every third channel (3, 6, 9 …) is Offline and the rest
+                        // are Online, so with 6 channels State returns Error.
+                        channel.State = channel.ChannelId % 3 == 0 ? RfidChannelStateEnum.Offline : RfidChannelStateEnum.Online;
                     }
                     Online = true;
                 }
                 catch(Exception ex)
                 {
                     // Only a wrapped HTTP failure marks the device offline, while other errors
-                    // just idle the channel.
+                    // just take the channel Offline.
                     if (ex.InnerException is HttpRequestException)
                     {
                         Online = false;
@@ -121,7 +120,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
 
                     lock (Channels)
                     {
-                        channel.State = RfidChannelStateEnum.Idle;
+                        channel.State = RfidChannelStateEnum.Offline;
                     }
                 }
             }
@@ -208,7 +207,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
                 {
                     // Channel ids start at 1, so maxChannels 0 or less leaves the list empty and
                     // the device never becomes ready.
-                    Channels.Add(new ChannelInfo { ChannelId = i + 1, State = RfidChannelStateEnum.Idle });
+                    Channels.Add(new ChannelInfo { ChannelId = i + 1, State = RfidChannelStateEnum.Offline });
                 }
             }
         }

@@ -77,6 +77,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
         Offline = 0,  //오프라인
         Idle,         //대기중(오류)
         ChannelScan,  //채널스캐닝
-        Inventory     //재고조회
+        Inventory,    //재고조회
+        Error         //채널 오류
     }
 }

@@ -11,9 +11,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
     {
         /// <summary>
         /// Computed on every read, never stored: a null reader or one that is not ready both report
-        /// Disconnect, so no separate error state exists.
+        /// Offline, so no separate error state exists.
         /// </summary>
-        public DeviceStatusEnum Status => ReaderDevice != null && ReaderDevice.IsReady ? DeviceStatusEnum.Ready : DeviceStatusEnum.Disconnect;
+        public DeviceStatusEnum Status => ReaderDevice != null && ReaderDevice.IsReady ? DeviceStatusEnum.Ready : DeviceStatusEnum.Offline;
         public bool Activated { get; set; }
         public ISilionRFIDDevice ReaderDevice { get; set; }
         public DeviceChannelInfo Channel { get; set; }

@@ -49,7 +49,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
         #region IPlatformService Implementation
 
         public override string Name { get => "RFIDDevice.Silion"; }
-        public override ServiceTypeEnum ServiceProcessorType { get => ServiceTypeEnum.ServiceProcessor; }
+        public override ServiceTypeEnum ServiceProcessorType { get => ServiceTypeEnum.Native; }
         /// <summary>
         /// The platform uses these interface names to find this service, so renaming one changes
         /// how the service is found.
@@ -206,7 +206,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
                     ChannelStateInfo channelState = new ChannelStateInfo();
                     channelState.Channel = channelNumber;
                     channelState.State = (int)channelInfo.State;
-                    channelState.DeviceType = DeviceControllerTypeEnum.Rfid;
+                    channelState.DeviceType = DeviceControllerTypeEnum.RFID;
                     channelStates.Add(channelState);
                 }
 
@@ -284,10 +284,10 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
         {
             var rfidDevice = Devices.FirstOrDefault();
             if (rfidDevice == null) return false;
-            // This key is "CombineTags" joined directly to the serial number, with no dot, and it
+            // This key is "CombineTags." and the serial number, as SetDeviceConfig stores it, and it
             // defaults to true. GetDeviceConfig reads the same key. Only the first device's
             // setting applies to the whole enrollment.
-            bool combine = PlatformConfiguration.GetBoolValue("Platform", "Devices", "CombineTags" + rfidDevice.SerialNumber, true);
+            bool combine = PlatformConfiguration.GetBoolValue("Platform", "Devices", "CombineTags." + rfidDevice.SerialNumber, true);
             return ContinuosRFIDHelper.StartEntroll(combine);
         }
 
@@ -407,9 +407,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
             {
                 case "AddTag":
                     {
-                        // The parameter key is "channelId" in lowercase, while GetDeviceConfig
-                        // advertises "ChannelId". The lookup is exact, so a mismatch makes First
-                        // throw.
+                        // The parameter keys are those GetDeviceConfig offers; the lookup is
+                        // exact, so a missing channelId makes First throw.
                         int channelId = Convert.ToInt32(actionRequest.Parameters.First(t => t.Key == "channelId").Value);
                         string tag = "";
                         if (actionRequest.Parameters.ContainsKey("epc"))
@@ -502,22 +501,22 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
                 var channel = device.ReaderDevice.GetChannel(i + 1);
                 string channelName = (i + 1).ToString();
                 DeviceEventTypeEnum evType;
-                // Only Opened counts as normal. Closed and any other state are reported as
-                // critical.
+                // Only Online counts as Info. Offline and any other state are reported as
+                // Error.
                 switch (channel.State)
                 {
-                    case RfidChannelStateEnum.Opened:
-                        evType = DeviceEventTypeEnum.Normal;
+                    case RfidChannelStateEnum.Online:
+                        evType = DeviceEventTypeEnum.Info;
                         break;
-                    case RfidChannelStateEnum.Closed:
+                    case RfidChannelStateEnum.Offline:
                     default:
-                        evType = DeviceEventTypeEnum.Critical;
+                        evType = DeviceEventTypeEnum.Error;
                         break;
                 }
 
                 var evMessage = $"Канал {i + 1}: {channel.State.ToString()}";
                 // Tag EPCs are appended to the message only when the channel has tags, for example
-                // "Канал 2: Opened Tags: A1, B2".
+                // "Канал 2: Online Tags: A1, B2".
                 if (channel.Tags.Length != 0)
                 {
                     evMessage = evMessage + $" Tags: {string.Join(", ", channel.Tags.Select(t => t.Epc).ToArray())}";
@@ -576,9 +575,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
                 for (int channelId = 0; channelId < device.Channel.Count; channelId++)
                 {
                     var channel = device.ReaderDevice.GetChannel(channelId + 1);
-                    // Only opened channels appear in the channel list, and only their tags appear
-                    // in the EPC list. A closed channel cannot be chosen as a move target.
-                    if (channel.State != RfidChannelStateEnum.Opened) continue;
+                    // Only Online channels appear in the channel list, and only their tags appear
+                    // in the EPC list. An Offline channel cannot be chosen as a move target.
+                    if (channel.State != RfidChannelStateEnum.Online) continue;
 
                     string antennaStr = (channelId + 1).ToString();
                     channelValues.Add(new KeyValue()
@@ -604,16 +603,16 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
                     Params = new DeviceConfig[]{
                         new DeviceConfig()
                         {
-                            Type = DeviceParameterTypeEnum.List,
-                            Name = "ChannelId",
+                            Type = DeviceParameterTypeEnum.@enum,
+                            Name = "channelId",
                             Values = channelValues.ToArray(),
                             Enabled = true,
                             Description = "Channel"
                         },
                         new DeviceConfig()
                         {
-                            Type = DeviceParameterTypeEnum.String,
-                            Name = "Epc",
+                            Type = DeviceParameterTypeEnum.@string,
+                            Name = "epc",
                             Enabled = true,
                             Description = "Tag (epc)",
                         }
@@ -628,8 +627,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
                     Params = new DeviceConfig[]{
                         new DeviceConfig()
                         {
-                            Type = DeviceParameterTypeEnum.List,
-                            Name = "Epc",
+                            Type = DeviceParameterTypeEnum.@enum,
+                            Name = "epc",
                             Values = epcValues.ToArray(),
                             Enabled = true,
                             Description = "Tag (epc)",
@@ -645,16 +644,16 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
                     Params = new DeviceConfig[]{
                         new DeviceConfig()
                         {
-                            Type = DeviceParameterTypeEnum.List,
-                            Name = "ChannelId",
+                            Type = DeviceParameterTypeEnum.@enum,
+                            Name = "channelId",
                             Values = channelValues.ToArray(),
                             Enabled = true,
                             Description = "Channel"
                         },
                         new DeviceConfig()
                         {
-                            Type = DeviceParameterTypeEnum.List,
-                            Name = "Epc",
+                            Type = DeviceParameterTypeEnum.@enum,
+                            Name = "epc",
                             Values = epcValues.ToArray(),
                             Enabled = true,
                             Description = "Tag (epc)",
@@ -671,7 +670,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
 
 
             int serverTimeout = PlatformConfiguration.GetIntValue("Platform", "Devices", "Timeout." + serialNumber, 1500);
-            bool combineTags = PlatformConfiguration.GetBoolValue("Platform", "Devices", "CombineTags" + serialNumber, true);
+            bool combineTags = PlatformConfiguration.GetBoolValue("Platform", "Devices", "CombineTags." + serialNumber, true);
             var result = new DeviceConfigInfo()
             {
                 Configs = new DeviceConfigGroup[]
@@ -686,14 +685,14 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
                             {
                                 Name = "Timeout",
                                 Description = "RFID reader timeout",
-                                Type = DeviceParameterTypeEnum.String,
+                                Type = DeviceParameterTypeEnum.@string,
                                 Value = serverTimeout
                             },
                             new DeviceConfig()
                             {
                                 Name = "CombineTags",
                                 Description = "Combine tags in session",
-                                Type = DeviceParameterTypeEnum.Bool,
+                                Type = DeviceParameterTypeEnum.@bool,
                                 Value = combineTags
                             }
                         }

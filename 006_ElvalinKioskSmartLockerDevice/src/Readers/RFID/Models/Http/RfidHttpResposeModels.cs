@@ -1,5 +1,4 @@
 using Elvalin.Kiosk.SmartLocker.Device.Models;
-using Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models.Http.ActiveMode;
 using Newtonsoft.Json;
 
 namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models.Http
