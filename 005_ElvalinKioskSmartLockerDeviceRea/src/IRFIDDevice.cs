@@ -1,5 +1,4 @@
 using Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models.Http;
-using Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models.Http.ActiveMode;
 using Elvalin.Kiosk.SmartLocker.Models.Enums;
 
 namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models;

@@ -1,9 +1,10 @@
 using Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models.Http;
 using Elvalin.Kiosk.SmartLocker.Models.Enums;
+using DeviceModels = Elvalin.Kiosk.SmartLocker.Device.Models;
 
 namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
 {
-    public class RFIDDevice : IRFIDDevice
+    public class RFIDDevice : DeviceModels.IRFIDDevice
     {
         public bool IsReady => Gate != null && Channels.Count > 0 && Online;
 
@@ -29,16 +30,16 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
             get
             {
                 if (!Online) return DeviceStateEnum.Offline;
-                if (Channels.Count == 0) return DeviceStateEnum.NotInitialized;
-                if (Channels.Any(t => t.State == RfidChannelStateEnum.Offline)) return DeviceStateEnum.Error;
+                if (Channels.Count == 0) return DeviceStateEnum.Unknown;
+                if (Channels.Any(t => t.State == DeviceModels.RfidChannelStateEnum.Offline)) return DeviceStateEnum.Error;
 
-                return DeviceStateEnum.Ready;
+                return DeviceStateEnum.Online;
             }
         }
 
         private int MinRSSI { get; set; } = -10000;
 
-        private List<ChannelInfo> Channels { get; set; } = new List<ChannelInfo>();
+        private List<DeviceModels.ChannelInfo> Channels { get; set; } = new List<DeviceModels.ChannelInfo>();
 
         public RFIDDevice() { }
 
@@ -63,7 +64,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
         {
             if (Gate == null) return;
 
-            ChannelInfo[] channels;
+            DeviceModels.ChannelInfo[] channels;
             lock (Channels)
             {
                 channels = Channels.ToArray();
@@ -82,7 +83,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
 
                     lock (Channels)
                     {
-                        channel.State = task.Result.ErrCode == 0 ? RfidChannelStateEnum.Online : RfidChannelStateEnum.Error;
+                        channel.State = task.Result.ErrCode == 0 ? DeviceModels.RfidChannelStateEnum.Online : DeviceModels.RfidChannelStateEnum.Offline;
                     }
 
                     Online = true;
@@ -95,7 +96,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
                     }
                     lock (Channels)
                     {
-                        channel.State = RfidChannelStateEnum.Offline;
+                        channel.State = DeviceModels.RfidChannelStateEnum.Offline;
                     }
                 }
             }
@@ -113,7 +114,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
             int[] antennas;
             lock (Channels)
             {
-                antennas = Channels.Where(t => t.State == RfidChannelStateEnum.Online).Select(t => t.ChannelId).ToArray();
+                antennas = Channels.Where(t => t.State == DeviceModels.RfidChannelStateEnum.Online).Select(t => t.ChannelId).ToArray();
 
             }
             var task = Gate.GetInventoryAsync(new GetInventoryRequest { Antennas = antennas, Timeout = ScanInterval });
@@ -124,7 +125,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
                 switch (task.Result.ErrCode)
                 {
                     case 0:
-                        var inventory = new List<TagInfo>();
+                        var inventory = new List<DeviceModels.TagInfo>();
 
                         var uniqueTags = task.Result.Result.Where(t => t.Rssi > MinRSSI).Select(t => t.Epc).Distinct();
                         foreach (var item in uniqueTags)
@@ -159,14 +160,14 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
         /// </summary>
         /// <param name="channelId">شماره کانال</param>
         /// <returns>تگ های خوانده شده</returns>
-        public TagInfo[] GetChannelInventory(int channelId)
+        public DeviceModels.TagInfo[] GetChannelInventory(int channelId)
         {
             lock (Channels)
             {
                 var channel = Channels.FirstOrDefault(t => t.ChannelId == channelId);
                 if (channel != null) return channel.Tags;
 
-                return new TagInfo[0];
+                return new DeviceModels.TagInfo[0];
             }
         }
 
@@ -175,7 +176,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
         /// </summary>
         /// <param name="channelId">شماره کانال</param>
         /// <returns>وضعیت خواندن</returns>
-        public ChannelInfo GetChannel(int channelId)
+        public DeviceModels.ChannelInfo GetChannel(int channelId)
         {
             lock (Channels)
             {
@@ -199,13 +200,13 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
                 Channels.Clear();
                 for (int i = 0; i < maxChannels; i++)
                 {
-                    Channels.Add(new ChannelInfo { ChannelId = i + 1, State = RfidChannelStateEnum.Offline });
+                    Channels.Add(new DeviceModels.ChannelInfo { ChannelId = i + 1, State = DeviceModels.RfidChannelStateEnum.Offline });
                 }
             }
 
         }
 
-        public void SetChannelInventory(int channelId, TagInfo[] tags)
+        public void SetChannelInventory(int channelId, DeviceModels.TagInfo[] tags)
         {
         }
     }

@@ -1,9 +1,10 @@
 using Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models.Http;
 using Elvalin.Kiosk.SmartLocker.Models.Enums;
+using DeviceModels = Elvalin.Kiosk.SmartLocker.Device.Models;
 
 namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
 {
-    public class RFIDDeviceMock : IRFIDDevice
+    public class RFIDDeviceMock : DeviceModels.IRFIDDevice
     {
         public bool IsReady => Gate != null && Channels.Count > 0 && Online;
 
@@ -20,14 +21,14 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
             get
             {
                 if (!Online) return DeviceStateEnum.Offline;
-                if (Channels.Count == 0) return DeviceStateEnum.NotInitialized;
-                if (Channels.Any(t => t.State == RfidChannelStateEnum.Offline)) return DeviceStateEnum.Error;
+                if (Channels.Count == 0) return DeviceStateEnum.Unknown;
+                if (Channels.Any(t => t.State == DeviceModels.RfidChannelStateEnum.Offline)) return DeviceStateEnum.Error;
 
-                return DeviceStateEnum.Ready;
+                return DeviceStateEnum.Online;
             }
         }
 
-        private List<ChannelInfo> Channels { get; set; } = new List<ChannelInfo>();
+        private List<DeviceModels.ChannelInfo> Channels { get; set; } = new List<DeviceModels.ChannelInfo>();
 
         public RFIDDeviceMock() { }
 
@@ -48,7 +49,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
         {
             if (Gate == null) return;
 
-            ChannelInfo[] channels;
+            DeviceModels.ChannelInfo[] channels;
             lock (Channels)
             {
                 channels = Channels.ToArray();
@@ -60,7 +61,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
                 {
                     lock (Channels)
                     {
-                        channel.State = (channel.ChannelId % 3 == 0) ? RfidChannelStateEnum.Error : RfidChannelStateEnum.Online;
+                        channel.State = (channel.ChannelId % 3 == 0) ? DeviceModels.RfidChannelStateEnum.Offline : DeviceModels.RfidChannelStateEnum.Online;
                     }
 
                     Online = true;
@@ -73,7 +74,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
                     }
                     lock (Channels)
                     {
-                        channel.State = RfidChannelStateEnum.Offline;
+                        channel.State = DeviceModels.RfidChannelStateEnum.Offline;
                     }
                 }
             }
@@ -92,7 +93,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
         /// </summary>
         /// <param name="channelId">شماره کانال</param>
         /// <param name="tags">تگ های خوانده شده</param>
-        public void SetChannelInventory(int channelId, TagInfo[] tags)
+        public void SetChannelInventory(int channelId, DeviceModels.TagInfo[] tags)
         {
             lock (Channels)
             {
@@ -109,14 +110,14 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
         /// </summary>
         /// <param name="channelId">شماره کانال</param>
         /// <returns>تگ های خوانده شده</returns>
-        public TagInfo[] GetChannelInventory(int channelId)
+        public DeviceModels.TagInfo[] GetChannelInventory(int channelId)
         {
             lock (Channels)
             {
                 var channel = Channels.FirstOrDefault(t => t.ChannelId == channelId);
                 if (channel != null) return channel.Tags;
 
-                return new TagInfo[0];
+                return new DeviceModels.TagInfo[0];
             }
         }
 
@@ -125,7 +126,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
         /// </summary>
         /// <param name="channelId">شماره کانال</param>
         /// <returns>وضعیت خواندن</returns>
-        public ChannelInfo GetChannel(int channelId)
+        public DeviceModels.ChannelInfo GetChannel(int channelId)
         {
             lock (Channels)
             {
@@ -149,7 +150,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
                 Channels.Clear();
                 for (int i = 0; i < maxChannels; i++)
                 {
-                    Channels.Add(new ChannelInfo { ChannelId = i + 1, State = RfidChannelStateEnum.Offline });
+                    Channels.Add(new DeviceModels.ChannelInfo { ChannelId = i + 1, State = DeviceModels.RfidChannelStateEnum.Offline });
                 }
             }
 

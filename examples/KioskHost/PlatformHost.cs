@@ -205,6 +205,8 @@ namespace KioskHost
                 "Device.Zenrivan" => new SmartKioskZenrivanService(new ConsoleLogger<SmartKioskZenrivanService>(), ServiceManager, Processor, Configuration),
                 "RFIDDevice.Silion" => new Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services.SmartKioskRFIDService(
                     new ConsoleLogger<Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services.SmartKioskRFIDService>(), ServiceManager, Processor, Configuration),
+                "SmartKioskRFIDService.Silion" => new Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services.SmartKioskRFIDService(
+                    new ConsoleLogger<Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services.SmartKioskRFIDService>(), ServiceManager, Processor, Configuration),
                 _ => throw new ArgumentException($"Unknown service {serviceName}")
             };
             ServiceManager.RegisterService(Service);

@@ -9,6 +9,6 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models.Http
         /// سایز می تواند صفر و یا متفاوت باشد
         /// </summary>
         [JsonProperty("result")]
-        public TagInfo[] Result { get; set; }
+        public Elvalin.Kiosk.SmartLocker.Device.Models.TagInfo[] Result { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 using Elvalin.Kiosk.Core.Models.Enums;
 using Elvalin.Kiosk.Core.Models.Services.Device;
-using Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models;
+using Elvalin.Kiosk.SmartLocker.Device.Models;
 using Elvalin.Kiosk.SmartLocker.Models.Configuration;
 
 namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
@@ -12,14 +12,14 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
     {
         /// <summary>
         /// Hides the base Status, so callers holding a DeviceInfo reference see the base value
-        /// instead; this one is Online only while a reader is attached and ready.
+        /// instead; this one is Ready only while a reader is attached and ready.
         /// </summary>
         public new DeviceStatusEnum Status
         {
             get
             {
                 if (ReaderDevice != null && ReaderDevice.IsReady)
-                    return DeviceStatusEnum.Online;
+                    return DeviceStatusEnum.Ready;
                 return DeviceStatusEnum.Offline;
             }
         }

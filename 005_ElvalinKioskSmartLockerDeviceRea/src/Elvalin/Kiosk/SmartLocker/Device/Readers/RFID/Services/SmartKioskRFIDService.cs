@@ -16,6 +16,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using IRFIDDevice = Elvalin.Kiosk.SmartLocker.Device.Models.IRFIDDevice;
+using RfidChannelStateEnum = Elvalin.Kiosk.SmartLocker.Device.Models.RfidChannelStateEnum;
+using TagInfo = Elvalin.Kiosk.SmartLocker.Device.Models.TagInfo;
 
 namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
 {
@@ -32,9 +35,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
         /// <summary>
         /// Hides the base logger with the one passed to the constructor.
         /// </summary>
-        private new ILog Logger { get; }
+        private new IPlatformLogger<SmartKioskRFIDService> Logger { get; }
 
-        public SmartKioskRFIDService(ILog log, IServiceManager serviceManager, IPlatformProcessor platformProcessor, IPlatformConfiguration platformConfiguration) : base(log, serviceManager)
+        public SmartKioskRFIDService(IPlatformLogger<SmartKioskRFIDService> log, IServiceManager serviceManager, IPlatformProcessor platformProcessor, IPlatformConfiguration platformConfiguration) : base(log, serviceManager)
         {
             PlatformProcessor = platformProcessor;
             PlatformConfiguration = platformConfiguration;
@@ -44,7 +47,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
 
         public override string Name => "SmartKioskRFIDService.Silion";
 
-        public override ServiceTypeEnum ServiceProcessorType => ServiceTypeEnum.New;
+        public override ServiceTypeEnum ServiceProcessorType => ServiceTypeEnum.Native;
 
         public override string[] Interfaces => new string[] { "Startable2", "Device", "MessagesSource", "INTERFACE_RFID" };
 
@@ -74,7 +77,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                         }
                         catch (Exception exception)
                         {
-                            Log.Debug(exception.GetFullMessage(), 1001);
+                            Log.LogDebug(exception.GetFullMessage());
                         }
                         // Waits 20 seconds between channel scans; the wait ends early when
                         // termination is requested.
@@ -98,7 +101,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                         }
                         catch (Exception exception)
                         {
-                            Log.Debug(exception.GetFullMessage(), 1001);
+                            Log.LogDebug(exception.GetFullMessage());
                         }
                         // Inventory runs about every 500 ms and this delay ignores the termination
                         // token, so the loop can outlast a stop request by up to one delay.
@@ -170,7 +173,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                     var channel = new Elvalin.Kiosk.SmartLocker.Models.Requests.ChannelInfo();
                     channel.Channel = chI;
                     channel.DeviceSerialNumber = devices.SerialNumber;
-                    channel.UIDs = devices.ReaderDevice.GetChannelInventory(chI).Select(t => t.Epc).ToArray();
+                    channel.UIDs = devices.ReaderDevice.GetChannelInventory(chI).Select(t => t.TagData).ToArray();
 
                     channels.Add(channel);
                 }
@@ -202,6 +205,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                     var channel = new ChannelStateInfo();
                     channel.Channel = i;
                     channel.State = (int)ch.State;
+                    channel.DeviceType = DeviceControllerTypeEnum.Lock;
                     channels.Add(channel);
                 }
 
@@ -211,7 +215,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
             }
 
             DeviceStateRequest deviceStateRequest = new DeviceStateRequest()
-                { DeviceType = DeviceControllerTypeEnum.Loker, Devices = devices.ToArray() };
+                { Devices = devices.ToArray() };
 
             return deviceStateRequest;
         }
@@ -388,7 +392,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                 switch (channel.State)
                 {
                     case RfidChannelStateEnum.Online:
-                        type = DeviceEventTypeEnum.Information;
+                        type = DeviceEventTypeEnum.Info;
                         break;
                     case RfidChannelStateEnum.Offline:
                     default:
@@ -468,16 +472,16 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                     {
                         new DeviceConfig()
                         {
-                            Type= DeviceParameterTypeEnum.List,
-                            Name = "ChannelId",
+                            Type= DeviceParameterTypeEnum.@enum,
+                            Name = "channelId",
                             Values = channelIds.ToArray(),
                             Enabled = true,
                             Description = "Channel"
                         },
                         new DeviceConfig()
                         {
-                            Type= DeviceParameterTypeEnum.String, // RFID
-                            Name = "Epc",
+                            Type= DeviceParameterTypeEnum.@string, // RFID
+                            Name = "epc",
                             Enabled = true,
                             Description = "Tag (epc)"
                         }
@@ -492,8 +496,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                     {
                         new DeviceConfig()
                         {
-                            Type= DeviceParameterTypeEnum.List,
-                            Name = "Epc",
+                            Type= DeviceParameterTypeEnum.@enum,
+                            Name = "epc",
                             Values = allTags.ToArray(),
                             Enabled = true,
                             Description = "Tag (epc)"
@@ -509,16 +513,16 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                     {
                         new DeviceConfig()
                         {
-                            Type= DeviceParameterTypeEnum.List,
-                            Name = "ChannelId",
+                            Type= DeviceParameterTypeEnum.@enum,
+                            Name = "channelId",
                             Values = channelIds.ToArray(),
                             Enabled = true,
                             Description = "Channel"
                         },
                         new DeviceConfig()
                         {
-                            Type= DeviceParameterTypeEnum.List, // RFID
-                            Name = "Epc",
+                            Type= DeviceParameterTypeEnum.@enum, // RFID
+                            Name = "epc",
                             Values = allTags.ToArray(),
                             Enabled = true,
                             Description = "Tag (epc)"
@@ -547,7 +551,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                             {
                                 Name="Timeout",
                                 Description = "RFID reader timeout",
-                                Type = DeviceParameterTypeEnum.String,
+                                Type = DeviceParameterTypeEnum.@string,
                                 Value = timeout
                             }
                         }
