@@ -132,10 +132,22 @@ namespace Elvalin.Kiosk.Tests
             Assert.Equal(new[] { new[] { "E1" }, new[] { "E2" }, new string[0] }, Epcs((EnrollItemsRequest)host.Run("EnrollStop")));
 
             host.Run("SetDeviceConfig", new { SerialNumber = Serial, Parameters = new[] { new { Key = "CombineTags", Value = false } } });
-            Assert.True((bool)host.Run("EnrollStart"));
-            Eventually(() => ((EnrollItemsRequest)host.Run("EnrollDelta")).Channels.Length > 0 && ((EnrollItemsRequest)host.Run("EnrollDelta")).Channels.Length > 0,
-                "without CombineTags a delta should repeat the latest read");
-            host.Run("EnrollStop");
+            bool DeltaRepeats() => ((EnrollItemsRequest)host.Run("EnrollDelta")).Channels.Length > 0 && ((EnrollItemsRequest)host.Run("EnrollDelta")).Channels.Length > 0;
+            // The board pushes its tags once per session and each poll keeps only the latest read,
+            // so a session that was not caught in time is started again.
+            Eventually(() =>
+            {
+                Assert.True((bool)host.Run("EnrollStart"));
+                var until = DateTime.Now.AddSeconds(1.5);
+                var repeated = false;
+                while (!repeated && DateTime.Now < until)
+                {
+                    repeated = DeltaRepeats();
+                    Thread.Sleep(50);
+                }
+                host.Run("EnrollStop");
+                return repeated;
+            }, "without CombineTags a delta should repeat the latest read");
         }
 
         [Theory]
