@@ -37,9 +37,12 @@ namespace Elvalin.Kiosk.Tests
             services.AddService("c.outside", "/bin/sleep", "sleep-c", "4303");
             Assert.Equal(SystemServiceStateEnum.Running, services.GetService("sleep-c").State);
 
+            services.AddService(new SystemServiceInfo { Name = "d.platform", Code = "sleep-d", ExePath = "/bin/sleep", Arguments = "4304", Type = SystemServiceTypeEnum.Platform });
             services.StartServices();
-            Assert.Equal(new[] { ("a.system", SystemServiceStateEnum.Running), ("b.sleeper", SystemServiceStateEnum.Stopped), ("c.outside", SystemServiceStateEnum.Running) },
+            Assert.Equal(new[] { ("a.system", SystemServiceStateEnum.Running), ("b.sleeper", SystemServiceStateEnum.Stopped), ("c.outside", SystemServiceStateEnum.Running), ("d.platform", SystemServiceStateEnum.Running) },
                 services.GetServices().Select(s => (s.Name, s.State)));
+            services.EmitServiceStarted("sleep-d");
+            ZenrivanServiceTests.Eventually(() => services.GetService("sleep-b").State == SystemServiceStateEnum.Running, "packages did not start after the platform");
 
             services.StopServices();
             Assert.All(services.GetServices(), s => Assert.Equal(SystemServiceStateEnum.Stopped, s.State));
