@@ -79,17 +79,7 @@ namespace Elvalin.Kiosk.Tests
         {
             var host = Start(Device("SL-M", "mock", 3));
             Eventually(() => Channels(host, "SL-M")[0].State == 1, "the mock channels were not scanned");
-            DeviceAction Offered(string name) => ((DeviceConfigInfo)host.Run("GetDeviceConfig", "SL-M")).Configs[0].Actions.Single(a => a.Name == name);
-
-            var add = Offered("AddTag");
-            Assert.Equal(new[] { "1", "2" }, add.Params[0].Values.Select(v => v.Key));
-            Act(host, "SL-M", "AddTag", (add.Params[0].Name, "1"), (add.Params[1].Name, "E1"));
-            Act(host, "SL-M", "AddTag", (add.Params[0].Name, "2"), (add.Params[1].Name, "E2"));
-            Act(host, "SL-M", "AddTag", (add.Params[0].Name, "2"), (add.Params[1].Name, ""));
-            var move = Offered("MoveTag");
-            Act(host, "SL-M", "MoveTag", (move.Params[0].Name, "2"), (move.Params[1].Name, "E1"));
-            Act(host, "SL-M", "RemoveTag", (Offered("RemoveTag").Params[0].Name, "E2"));
-            Assert.Equal(new[] { "E1" }, Offered("RemoveTag").Params[0].Values.Select(v => v.Key));
+            Assert.Equal(new[] { "1", "2" }, EditMockTags(host, "SL-M", 2));
 
             var items = (EnrollItemsRequest)host.Run("EnrollItems");
             Assert.Equal(new[] { 0, 1, 0 }, items.Channels.Select(c => c.UIDs.Length));

@@ -34,9 +34,6 @@ namespace Elvalin.Kiosk.Tests
         internal static ChannelStateInfo[] Channels(PlatformHost host, string serial)
             => ((DeviceStateRequest)host.Run("EnrollDeviceState")).Devices.Single(d => d.DeviceSerialNumber == serial).Channels;
 
-        internal static void Act(PlatformHost host, string serial, string action, params (string Key, string Value)[] parameters)
-            => host.Run("PerformAction", new { SerialNumber = serial, Action = action, Parameters = parameters.ToDictionary(p => p.Key, p => p.Value) });
-
         private static string[][] Epcs(EnrollItemsRequest request)
             => request.Channels.OrderBy(c => c.Channel).Select(c => c.UIDs.Select(u => u.Epc).Distinct().OrderBy(e => e).ToArray()).ToArray();
 
@@ -121,19 +118,9 @@ namespace Elvalin.Kiosk.Tests
         {
             var host = Start(Device("SL-M", "mock", 3));
             Eventually(() => Channels(host, "SL-M")[0].State == 1, "the mock channels were not scanned");
-            DeviceAction Offered(string name) => ((DeviceConfigInfo)host.Run("GetDeviceConfig", "SL-M")).Configs[0].Actions.Single(a => a.Name == name);
             string[] Messages() => ((DeviceStatusInfo)host.Run("GetDeviceState", "SL-M")).Events.Select(e => e.Message).ToArray();
 
-            var add = Offered("AddTag");
-            Assert.Equal(new[] { "1", "2" }, add.Params[0].Values.Select(v => v.Key));
-            Act(host, "SL-M", "AddTag", (add.Params[0].Name, "1"), (add.Params[1].Name, "E1"));
-            Act(host, "SL-M", "AddTag", (add.Params[0].Name, "1"), (add.Params[1].Name, "E2"));
-            Act(host, "SL-M", "AddTag", (add.Params[0].Name, "2"), (add.Params[1].Name, ""));
-            Assert.Equal(new[] { "E1", "E2" }, Offered("RemoveTag").Params[0].Values.Select(v => v.Key));
-
-            var move = Offered("MoveTag");
-            Act(host, "SL-M", "MoveTag", (move.Params[0].Name, "2"), (move.Params[1].Name, "E1"));
-            Act(host, "SL-M", "RemoveTag", (Offered("RemoveTag").Params[0].Name, "E2"));
+            Assert.Equal(new[] { "1", "2" }, EditMockTags(host, "SL-M", 2));
             Assert.Equal(new[] { "Канал 1: Online", "Канал 2: Online Tags: E1", "Канал 3: Offline" }, Messages());
         }
 

@@ -64,9 +64,30 @@ namespace Elvalin.Kiosk.Tests
         private static string[][] Epcs(EnrollItemsRequest request)
             => request.Channels.OrderBy(c => c.Channel).Select(c => c.UIDs.Select(u => u.Epc).Distinct().OrderBy(e => e).ToArray()).ToArray();
 
-        private static void Act(PlatformHost host, string action, params (string Key, string Value)[] parameters)
+        internal static void Act(PlatformHost host, string serial, string action, params (string Key, string Value)[] parameters)
+            => host.Run("PerformAction", new { SerialNumber = serial, Action = action, Parameters = parameters.ToDictionary(p => p.Key, p => p.Value) });
+
+        /// <summary>
+        /// Adds E1 to channel 1 and E2 to channel 2 (an empty epc adds nothing), moves E1 to
+        /// moveTo and removes E2 and an absent E9, each with the parameter names GetDeviceConfig
+        /// offers; returns the channels offered for AddTag.
+        /// </summary>
+        internal static string[] EditMockTags(PlatformHost host, string serial, int moveTo)
         {
-            host.Run("PerformAction", new { SerialNumber = Serial, Action = action, Parameters = parameters.ToDictionary(p => p.Key, p => p.Value) });
+            DeviceAction Offered(string name) => ((DeviceConfigInfo)host.Run("GetDeviceConfig", serial)).Configs[0].Actions.Single(a => a.Name == name);
+
+            var add = Offered("AddTag");
+            Act(host, serial, "AddTag", (add.Params[0].Name, "1"), (add.Params[1].Name, "E1"));
+            Act(host, serial, "AddTag", (add.Params[0].Name, "2"), (add.Params[1].Name, "E2"));
+            Act(host, serial, "AddTag", (add.Params[0].Name, "2"), (add.Params[1].Name, ""));
+            Assert.Equal(new[] { "E1", "E2" }, Offered("RemoveTag").Params[0].Values.Select(v => v.Key));
+
+            var move = Offered("MoveTag");
+            Act(host, serial, "MoveTag", (move.Params[0].Name, moveTo.ToString()), (move.Params[1].Name, "E1"));
+            Act(host, serial, "RemoveTag", (Offered("RemoveTag").Params[0].Name, "E2"));
+            Act(host, serial, "RemoveTag", (Offered("RemoveTag").Params[0].Name, "E9"));
+            Assert.Equal(new[] { "E1" }, Offered("RemoveTag").Params[0].Values.Select(v => v.Key));
+            return add.Params[0].Values.Select(v => v.Key).ToArray();
         }
 
         [Fact]
@@ -104,7 +125,7 @@ namespace Elvalin.Kiosk.Tests
             Assert.Equal(-40, items.Channels[1].UIDs.Single().Rssi);
 
             board.Tags.Add(new BoardTag("E4", 1, 45));
-            Act(host, "Refresh");
+            Act(host, Serial, "Refresh");
             Assert.Contains("Tags: E4", State(host).Events[0].Message);
 
             var allPort = ZenrivanSdkTests.FreePort();
@@ -160,13 +181,13 @@ namespace Elvalin.Kiosk.Tests
             using var board = Connect(host, port, method == "485" ? 2 : 0);
             var channel = method == "485" ? 2 : 1;
 
-            Act(host, "Open", ("channelId", channel.ToString()));
+            Act(host, Serial, "Open", ("channelId", channel.ToString()));
             Eventually(() => Channels(host, DeviceControllerTypeEnum.Lock)[channel - 1].State == (int)LockStatusEnum.Open, "the lock did not open");
             Assert.Contains(board.Received, f => f.Type == (method == "485" ? 0x0D : 0x01) && f.Tag == 0x01);
 
             board.CloseLock(channel);
             Eventually(() => Channels(host, DeviceControllerTypeEnum.Lock)[channel - 1].State == (int)LockStatusEnum.Close, "the lock did not close");
-            Act(host, "Open", ("channelId", "9"));
+            Act(host, Serial, "Open", ("channelId", "9"));
         }
 
         [Fact]
@@ -174,10 +195,10 @@ namespace Elvalin.Kiosk.Tests
         {
             var host = Start(ZenrivanSdkTests.FreePort(), "mock", "mock");
 
-            Act(host, "Open", ("channelId", "2"));
+            Act(host, Serial, "Open", ("channelId", "2"));
             Assert.Equal(new[] { (int)LockStatusEnum.Close, (int)LockStatusEnum.Open }, Channels(host, DeviceControllerTypeEnum.Lock).Select(c => c.State));
-            Act(host, "Close", ("channelId", "2"));
-            Act(host, "Close", ("channelId", "7"));
+            Act(host, Serial, "Close", ("channelId", "2"));
+            Act(host, Serial, "Close", ("channelId", "7"));
             Assert.All(Channels(host, DeviceControllerTypeEnum.Lock), c => Assert.Equal((int)LockStatusEnum.Close, c.State));
         }
 
@@ -192,7 +213,7 @@ namespace Elvalin.Kiosk.Tests
             Assert.Equal(new[] { DeviceEventTypeEnum.Warning, DeviceEventTypeEnum.Warning, DeviceEventTypeEnum.Info, DeviceEventTypeEnum.Info }, offline.Events.Select(e => e.Type));
 
             using var board = Connect(host, port, 2);
-            Act(host, "Open", ("channelId", "1"));
+            Act(host, Serial, "Open", ("channelId", "1"));
             Eventually(() => State(host).Events[2].Type == DeviceEventTypeEnum.Error, "the open lock was not reported");
 
             var online = (DeviceStateRequest)host.Run("EnrollDeviceState");
@@ -213,7 +234,7 @@ namespace Elvalin.Kiosk.Tests
             Assert.True(host.Processor.Sent.TryTake(out var read, 5000));
             Assert.Equal(("smartlocker.card.read", (object)"04A1B2C3"), (read.Topic, read.Params));
 
-            Act(host, "CardRead", ("cardNumber", "77001"));
+            Act(host, Serial, "CardRead", ("cardNumber", "77001"));
             Assert.True(host.Processor.Sent.TryTake(out var typed, 5000));
             Assert.Equal(("smartlocker.card.read", (object)"77001"), (typed.Topic, typed.Params));
         }
@@ -223,19 +244,7 @@ namespace Elvalin.Kiosk.Tests
         {
             var host = Start(ZenrivanSdkTests.FreePort(), "mock", "mock");
             Eventually(() => Channels(host, DeviceControllerTypeEnum.RFID).All(c => c.State == (int)RfidChannelStateEnum.Online), "mock channels were not scanned");
-            DeviceAction Offered(string name) => ((DeviceConfigInfo)host.Run("GetDeviceConfig", Serial)).Configs[0].Actions.Single(a => a.Name == name);
-
-            var add = Offered("AddTag");
-            Assert.Equal(new[] { "1", "2", "3" }, add.Params[0].Values.Select(v => v.Key));
-            Act(host, "AddTag", (add.Params[0].Name, "1"), (add.Params[1].Name, "E1"));
-            Act(host, "AddTag", (add.Params[0].Name, "2"), (add.Params[1].Name, "E2"));
-            Act(host, "AddTag", (add.Params[0].Name, "2"), (add.Params[1].Name, ""));
-            Assert.Equal(new[] { "E1", "E2" }, Offered("RemoveTag").Params[0].Values.Select(v => v.Key));
-
-            var move = Offered("MoveTag");
-            Act(host, "MoveTag", (move.Params[0].Name, "3"), (move.Params[1].Name, "E1"));
-            Act(host, "RemoveTag", (Offered("RemoveTag").Params[0].Name, "E2"));
-            Act(host, "RemoveTag", (Offered("RemoveTag").Params[0].Name, "E9"));
+            Assert.Equal(new[] { "1", "2", "3" }, EditMockTags(host, Serial, 3));
             Assert.Equal(new[] { new string[0], new string[0], new[] { "E1" } }, Epcs((EnrollItemsRequest)host.Run("EnrollItems")));
         }
 
