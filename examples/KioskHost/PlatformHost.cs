@@ -83,7 +83,7 @@ namespace KioskHost
 
         public string GetValue(string container, string section, string key)
         {
-            return (string)settings[container]?[section]?[key] ?? throw new KeyNotFoundException($"{container}/{section}/{key} is not set");
+            return Find(container, section, key) ?? throw new KeyNotFoundException($"{container}/{section}/{key} is not set");
         }
 
         private string Find(string container, string section, string key) => (string)settings[container]?[section]?[key];
