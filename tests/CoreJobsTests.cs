@@ -161,6 +161,7 @@ namespace Elvalin.Kiosk.Tests
             Assert.True(subscriber.CheckFilter(new { cell = new { id = "5" } }));
             Assert.False(subscriber.CheckFilter(JObject.Parse("{\"cell\":{\"id\":6}}")));
             Assert.True(subscriber.CheckFilter(null));
+            Assert.False(subscriber.CheckFilter(new { other = 5 }));
 
             subscriber.Filter = new[]
             {

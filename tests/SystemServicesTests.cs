@@ -48,5 +48,25 @@ namespace Elvalin.Kiosk.Tests
             Assert.All(services.GetServices(), s => Assert.Equal(SystemServiceStateEnum.Stopped, s.State));
             Assert.True(outside.HasExited);
         }
+
+        [Fact]
+        public void PackageRegisteredAgainRunsItsNewEntryAndIsWaitedFor()
+        {
+            SystemServices.RootPath = Directory.CreateTempSubdirectory().FullName;
+            var services = SystemServices.Instance();
+            SystemServiceInfo Package(string arguments) => new SystemServiceInfo { Name = "e.package", Code = "sleep-e", ExePath = "/bin/sleep", Arguments = arguments, Type = SystemServiceTypeEnum.TerminalPackage, DependsOn = new[] { "sleep-a" } };
+
+            services.RegisterService(Package("4305"));
+            services.RegisterService(Package("4306"));
+            Assert.False(services.WaitTo("sleep-e", SystemServiceStateEnum.Running, TimeSpan.FromSeconds(1)));
+            services.StartService("sleep-e");
+            Assert.True(services.WaitTo("sleep-e", SystemServiceStateEnum.Running, TimeSpan.FromSeconds(30)));
+            Assert.Contains(services.GetAllProcesses(), p => p.Command == "/bin/sleep 4306");
+            Assert.Equal(new[] { "sleep-a" }, services.GetService("sleep-e").DependsOn);
+
+            services.StopService("sleep-e");
+            services.UnRegisterService("sleep-e");
+            Assert.Null(services.GetService("sleep-e"));
+        }
     }
 }

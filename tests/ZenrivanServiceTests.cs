@@ -151,6 +151,8 @@ namespace Elvalin.Kiosk.Tests
             Assert.Equal(new[] { "E1", "E2" }, seen.OrderBy(e => e));
             Assert.Empty(((EnrollItemsRequest)host.Run("EnrollDelta")).Channels);
             Assert.Equal(new[] { new[] { "E1" }, new[] { "E2" }, new string[0] }, Epcs((EnrollItemsRequest)host.Run("EnrollStop")));
+            host.Run("StopService");
+            host.Run("StartService");
 
             host.Run("SetDeviceConfig", new { SerialNumber = Serial, Parameters = new[] { new { Key = "CombineTags", Value = false } } });
             bool DeltaRepeats() => ((EnrollItemsRequest)host.Run("EnrollDelta")).Channels.Length > 0 && ((EnrollItemsRequest)host.Run("EnrollDelta")).Channels.Length > 0;

@@ -41,8 +41,10 @@ namespace Elvalin.Kiosk.Core.Models.Services.Messages
 
             foreach (var filter in Filter)
             {
-                // SelectToken returns null for a missing path, and param.ToString() then throws.
+                // A missing path gives null, and a message without the field does not match.
                 var param = jObj.SelectToken(filter.Param);
+
+                if (param == null) return false;
 
                 switch (filter.Op)
                 {

@@ -13,8 +13,8 @@ namespace Elvalin.Kiosk.Core.Models.Services.Platform
 
     {
         /// <summary>
-        /// Created once, so after StopService the token stays cancelled and a later start sees it
-        /// already cancelled.
+        /// Cancelled by StopService and made anew by a later StartService, so a restarted service
+        /// gets a live token.
         /// </summary>
         private CancellationTokenSource CancellationTokenSource { get; set; } = new CancellationTokenSource();
 
@@ -57,6 +57,8 @@ namespace Elvalin.Kiosk.Core.Models.Services.Platform
         {
             // The queue is fetched at start, so TaskQueue is null until StartService has run.
             this.TaskQueue = this.ServiceManager.GetInterfaceByType<ITaskQueue>();
+
+            if (CancellationTokenSource.IsCancellationRequested) CancellationTokenSource = new CancellationTokenSource();
         }
 
         /// <summary>

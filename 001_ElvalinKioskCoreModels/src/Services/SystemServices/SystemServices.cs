@@ -165,8 +165,7 @@ public class SystemServices : ISystemServices
     }
 
     /// <summary>
-    /// A package that is registered again is stopped first. Its old in-memory entry is not removed,
-    /// so the list then holds two entries with the same code.
+    /// A package that is registered again is stopped first and its old in-memory entry removed.
     /// </summary>
     public void RegisterService(SystemServiceInfo service)
     {
@@ -179,6 +178,8 @@ public class SystemServices : ISystemServices
             // StopService(string) looks up the in-memory entry by code, not the instance read from
             // the file.
             StopService(ext.Code);
+
+            Services.RemoveAll(t => t.Code == ext.Code);
 
             tmp.Remove(ext);
         }
@@ -217,6 +218,7 @@ public class SystemServices : ISystemServices
         {
             Name = t.Name,
             Code = t.Code,
+            DependsOn = t.DependsOn,
             State = IsRunning(t.Code) ? SystemServiceStateEnum.Running : SystemServiceStateEnum.Stopped
         }).FirstOrDefault();
     }
@@ -585,10 +587,19 @@ public class SystemServices : ISystemServices
     }
 
     /// <summary>
-    /// Returns true at once, without checking the state or waiting.
+    /// Checks the service's state until it is reached or the wait runs out.
     /// </summary>
     public bool WaitTo(string code, SystemServiceStateEnum state, TimeSpan wait)
     {
+        var until = DateTime.Now + wait;
+
+        while (GetService(code)?.State != state)
+        {
+            if (DateTime.Now >= until) return false;
+
+            Thread.Sleep(100);
+        }
+
         return true;
     }
 }
