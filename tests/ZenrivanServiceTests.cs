@@ -29,13 +29,14 @@ namespace Elvalin.Kiosk.Tests
             return new PlatformHost(service, Path.Combine(dir, "settings.json"), Path.Combine(dir, "devices.json"));
         }
 
-        private static PlatformHost Start(int port, string rfid, string locks, int rfidCount = 3)
-        {
-            return StartHost("Device.Zenrivan",
-                $"[{{\"Name\":\"Board\",\"Address\":\"127.0.0.1\",\"BoardAddress\":{port},\"SerialNumber\":\"{Serial}\",\"Channels\":[" +
-                $"{{\"Type\":\"RFID\",\"Count\":{rfidCount},\"Method\":\"{rfid}\"}},{{\"Type\":\"Lock\",\"Count\":2,\"Method\":\"{locks}\"}}]}}]",
-                $"\"Timeout.{Serial}\":\"300\",\"RestartInterval.{Serial}\":\"5\"");
-        }
+        private static string Board(string serial, int port, string rfid, string locks, int rfidCount = 3)
+            => $"{{\"Name\":\"Board\",\"Address\":\"127.0.0.1\",\"BoardAddress\":{port},\"SerialNumber\":\"{serial}\",\"Channels\":[" +
+               $"{{\"Type\":\"RFID\",\"Count\":{rfidCount},\"Method\":\"{rfid}\"}},{{\"Type\":\"Lock\",\"Count\":2,\"Method\":\"{locks}\"}}]}}";
+
+        private static PlatformHost Start(params string[] boards)
+            => StartHost("Device.Zenrivan", $"[{string.Join(",", boards)}]", $"\"Timeout.{Serial}\":\"300\",\"RestartInterval.{Serial}\":\"5\"");
+
+        private static PlatformHost Start(int port, string rfid, string locks, int rfidCount = 3) => Start(Board(Serial, port, rfid, locks, rfidCount));
 
         internal static void Eventually(Func<bool> condition, string what)
         {
@@ -49,10 +50,12 @@ namespace Elvalin.Kiosk.Tests
 
         private static ZenrivanBoard Connect(PlatformHost host, int port, int rs485Locks, params BoardTag[] tags)
         {
+            int Ready() => ((DeviceInfo[])host.Run("GetDevices")).Cast<ZenrivanDeviceInfo>().Count(d => d.Status == DeviceStatusEnum.Ready);
+            var ready = Ready();
             var board = new ZenrivanBoard { Rs485Locks = rs485Locks };
             board.Tags.AddRange(tags);
             board.Connect("127.0.0.1", port);
-            Eventually(() => State(host).Status == DeviceStatusEnum.Ready, "the board did not come online");
+            Eventually(() => Ready() > ready, "the board did not come online");
             return board;
         }
 
@@ -251,22 +254,44 @@ namespace Elvalin.Kiosk.Tests
         }
 
         [Fact]
-        public void DeviceConfigIsReadStoredAndPushedToRunningBoards()
+        public void DeviceConfigIsReadStoredAndPushedToItsOwnBoard()
         {
             var port = ZenrivanSdkTests.FreePort();
-            var host = Start(port, "ant", "485");
+            var otherPort = ZenrivanSdkTests.FreePort();
+            var host = Start(Board(Serial, port, "ant", "485"), Board("ZR-2", otherPort, "ant", "485"));
             using var board = Connect(host, port, 2);
+            using var other = Connect(host, otherPort, 2);
             object Parameter(string name) => ((DeviceConfigInfo)host.Run("GetDeviceConfig", Serial)).Configs[0].Parameters.Single(p => p.Name == name).Value;
             Assert.Equal((300, 5, true), ((int)Parameter("Timeout"), (int)Parameter("RestartInterval"), (bool)Parameter("CombineTags")));
 
             Assert.True((bool)host.Run("SetDeviceConfig", new { SerialNumber = Serial, Parameters = new object[] { new { Key = "Timeout", Value = 200 }, new { Key = "RestartInterval", Value = 7 }, new { Key = "CombineTags", Value = false } } }));
             Assert.Equal((200, 7, false), ((int)Parameter("Timeout"), (int)Parameter("RestartInterval"), (bool)Parameter("CombineTags")));
-            var device = ((DeviceInfo[])host.Run("GetDevices")).Cast<ZenrivanDeviceInfo>().Single().ZenrivanDevice;
-            Assert.Equal((200, 7), (device.ScanInterval, device.RestartInterval));
+            var devices = ((DeviceInfo[])host.Run("GetDevices")).Cast<ZenrivanDeviceInfo>().Select(d => d.ZenrivanDevice);
+            Assert.Equal(new[] { (200, 7), (1500, 255) }, devices.Select(d => (d.ScanInterval, d.RestartInterval)));
 
             host.Run("EnrollItems");
-            var inventory = board.Received.First(f => f.Type == 0x06 && f.Tag == 0x0E);
-            Assert.Equal(new byte[] { 7, 1, 2, 3, 0 }, inventory.Data);
+            Assert.Equal(new byte[] { 7, 1, 2, 3, 0 }, board.Received.First(f => f.Type == 0x06 && f.Tag == 0x0E).Data);
+            Assert.Equal(255, other.Received.First(f => f.Type == 0x06 && f.Tag == 0x0E).Data[0]);
+        }
+
+        [Fact]
+        public void EnrollDeltaKeepsEachBoardsTagsUnderItsSerial()
+        {
+            var port = ZenrivanSdkTests.FreePort();
+            var otherPort = ZenrivanSdkTests.FreePort();
+            var host = Start(Board(Serial, port, "ant", "485"), Board("ZR-2", otherPort, "ant", "485"));
+            using var board = Connect(host, port, 2, new BoardTag("E1", 1, 40));
+            using var other = Connect(host, otherPort, 2, new BoardTag("E2", 1, 40));
+
+            Assert.True((bool)host.Run("EnrollStart"));
+            var seen = new List<(string, int, string)>();
+            Eventually(() =>
+            {
+                seen.AddRange(((EnrollItemsRequest)host.Run("EnrollDelta")).Channels.SelectMany(c => c.UIDs.Select(u => (c.DeviceSerialNumber, c.Channel, u.Epc))));
+                return seen.Count >= 2;
+            }, "the tags were not enrolled");
+            Assert.Equal(new[] { (Serial, 1, "E1"), ("ZR-2", 1, "E2") }, seen.OrderBy(s => s.Item3));
+            host.Run("EnrollStop");
         }
     }
 }

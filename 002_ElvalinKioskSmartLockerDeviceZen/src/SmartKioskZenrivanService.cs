@@ -540,12 +540,11 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                 // SetDevices next builds the devices. Example: Key "Timeout" with serial "A1" is
                 // stored as "Timeout.A1".
                 PlatformConfiguration.SetValue("Platform", "Devices", item.Key + "." + request.SerialNumber, item.Value.ToString());
-                // Timeout and RestartInterval are also pushed to running boards right away. The
-                // loop applies them to every device in the list, not only the one matching
-                // request.SerialNumber.
+                // Timeout and RestartInterval are also pushed right away to the running board
+                // with request.SerialNumber.
                 if (item.Key == "Timeout")
                 {
-                    foreach (var dev in this.Devices)
+                    foreach (var dev in this.Devices.Where(d => d.SerialNumber == request.SerialNumber))
                     {
                         dev.ZenrivanDevice.ScanInterval = Convert.ToInt32(item.Value);
                     }
@@ -553,7 +552,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
 
                 if (item.Key == "RestartInterval")
                 {
-                    foreach (var dev in this.Devices)
+                    foreach (var dev in this.Devices.Where(d => d.SerialNumber == request.SerialNumber))
                     {
                         dev.ZenrivanDevice.RestartInterval = Convert.ToInt32(item.Value);
                     }

@@ -114,11 +114,11 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Models
         }
 
         /// <summary>
-        /// Returns tags not present in the previous snapshot, grouped by antenna, then makes the
-        /// current stash the new snapshot.
+        /// Returns tags not present in the previous snapshot, grouped by device and antenna, then
+        /// makes the current stash the new snapshot.
         /// </summary>
         public EnrollItemsRequest GetSnapshotDelta(){
-            var tagList = new List<TagData>();
+            var tagList = new List<(string Serial, TagData Tag)>();
             var snapshotList = new List<SmartLocker.Models.Requests.ChannelInfo>();
             lock(ChannelInfoStashFull){
                 var tagsAlreadyRead = ChannelInfoStashSnapshot.SelectMany(t => t.UIDs).Select(t => t.GetUniqueCode()).Distinct().ToArray();
@@ -129,22 +129,20 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Models
                         // in this result.
                         if(!CombineTags || 
                         (!tagsAlreadyRead.Contains(tag.GetUniqueCode()) &&
-                         !tagList.Any(t => t.GetUniqueCode() == tag.GetUniqueCode())))
+                         !tagList.Any(t => t.Tag.GetUniqueCode() == tag.GetUniqueCode())))
                         {
-                            tagList.Add(tag);
+                            tagList.Add((chan.DeviceSerialNumber, tag));
                         }
                     }
                 }
-                // Output channels come from each tag's Antenna, not the stash channel it was
-                // stored under.
-                var driverChannels = tagList.Select(t=>t.Antenna).Distinct().ToArray();
+                // Output channels come from each tag's device serial and Antenna, not the stash
+                // channel it was stored under.
+                var driverChannels = tagList.Select(t=>(t.Serial, t.Tag.Antenna)).Distinct().ToArray();
                 foreach(var channelId in driverChannels){
                     var channel = new SmartLocker.Models.Requests.ChannelInfo();
-                    channel.UIDs = tagList.Where(t => t.Antenna == channelId).ToArray();
-                    // Every output channel takes the first stash entry's serial, or an empty
-                    // string when the stash is empty.
-                    channel.DeviceSerialNumber = ChannelInfoStashFull.Count > 0 ? ChannelInfoStashFull[0].DeviceSerialNumber : "";
-                    channel.Channel = channelId;
+                    channel.UIDs = tagList.Where(t => (t.Serial, t.Tag.Antenna) == channelId).Select(t => t.Tag).ToArray();
+                    channel.DeviceSerialNumber = channelId.Serial;
+                    channel.Channel = channelId.Antenna;
                     snapshotList.Add(channel);
                 }
                 // The JSON round trip makes a deep copy, so later appends to the stash do not

@@ -119,8 +119,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device
         }
 
         /// <summary>
-        /// Builds the report for one frame and raises its event; a frame the SDK cannot read is
-        /// dropped.
+        /// Builds the report for one frame and raises its event.
         /// </summary>
         private void Dispatch(ClientInfo info, CkRequestInfo request)
         {
@@ -138,42 +137,36 @@ namespace SdkApi.Modules.Zenrivan.C001.Device
             };
             var ip = info.IpAddress;
 
-            try
+            switch (received.CmdType)
             {
-                switch (received.CmdType)
-                {
-                    case eCmdType.Online:
-                        var online = new ResDevOnline(frame) { DevIp = ip };
-                        info.DevSn = DataConverts.Bytes2HexStr(info.SerialNum);
-                        info.DevMac = online.MacStr;
-                        info.DevType = DataConverts.Bytes_To_ASCII(online.DevType);
-                        dNotifyDeviceOnline?.Invoke(online);
-                        break;
-                    case eCmdType.HartBeat:
-                        SendAsync(ip, new ReqHeartBeat());
-                        break;
-                    case eCmdType.RFID:
-                        dNotifyRFID?.Invoke(new ResRFID(frame) { DevIp = ip });
-                        break;
-                    case eCmdType.Lock when received.CmdTag == (byte)eLock.NotifyStatus:
-                        dNotifyLockInitiative?.Invoke(new ResLockInitiative(received, ip) { IsOpen = received.CmdData[0] == 1 });
-                        break;
-                    case eCmdType.Lock:
-                        dNotifyLock?.Invoke(new ResLock(frame) { DevIp = ip });
-                        break;
-                    case eCmdType.Rs485Lock:
-                        dNotify485Lock?.Invoke(new Res485Lock(received, ip) { LockCmd = (e485LockCmd)received.CmdTag, LockNum = received.CmdData[0] });
-                        break;
-                    case eCmdType.HFCard when received.CmdTag == (byte)eHFCard.NotifyIdCardNum:
-                        dNotifyHF?.Invoke(new ResHFCard(received, ip) { IDNumByte = received.CmdData });
-                        break;
-                    case eCmdType.Weigh when received.CmdTag == (byte)eWeigh.ReportWeightArg:
-                        dNotifyWeighReport?.Invoke(new ResWeighReportArg(received, ip));
-                        break;
-                }
-            }
-            catch (Exception)
-            {
+                case eCmdType.Online:
+                    var online = new ResDevOnline(frame) { DevIp = ip };
+                    info.DevSn = DataConverts.Bytes2HexStr(info.SerialNum);
+                    info.DevMac = online.MacStr;
+                    info.DevType = DataConverts.Bytes_To_ASCII(online.DevType);
+                    dNotifyDeviceOnline?.Invoke(online);
+                    break;
+                case eCmdType.HartBeat:
+                    SendAsync(ip, new ReqHeartBeat());
+                    break;
+                case eCmdType.RFID:
+                    dNotifyRFID?.Invoke(new ResRFID(frame) { DevIp = ip });
+                    break;
+                case eCmdType.Lock when received.CmdTag == (byte)eLock.NotifyStatus:
+                    dNotifyLockInitiative?.Invoke(new ResLockInitiative(received, ip) { IsOpen = received.CmdData[0] == 1 });
+                    break;
+                case eCmdType.Lock:
+                    dNotifyLock?.Invoke(new ResLock(frame) { DevIp = ip });
+                    break;
+                case eCmdType.Rs485Lock:
+                    dNotify485Lock?.Invoke(new Res485Lock(received, ip) { LockCmd = (e485LockCmd)received.CmdTag, LockNum = received.CmdData[0] });
+                    break;
+                case eCmdType.HFCard when received.CmdTag == (byte)eHFCard.NotifyIdCardNum:
+                    dNotifyHF?.Invoke(new ResHFCard(received, ip) { IDNumByte = received.CmdData });
+                    break;
+                case eCmdType.Weigh when received.CmdTag == (byte)eWeigh.ReportWeightArg:
+                    dNotifyWeighReport?.Invoke(new ResWeighReportArg(received, ip));
+                    break;
             }
         }
     }

@@ -515,7 +515,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
         }
 
         /// <summary>
-        /// RFID channels are usable while a board is connected, and always in mock mode.
+        /// RFID channels are usable once a board has come online (nothing marks it gone later), and
+        /// always in mock mode.
         /// </summary>
         public void ScanChannels()
         {
