@@ -64,7 +64,7 @@ namespace Elvalin.Kiosk.Tests
             var state = (DeviceStateRequest)host.Run("EnrollDeviceState");
             Assert.All(state.Devices, d => Assert.Equal(DeviceStateEnum.Error, d.State));
             Assert.All(state.Devices, d => Assert.Equal(new[] { (1, 1), (2, 1), (3, 0) }, d.Channels.Select(c => (c.Channel, c.State))));
-            Assert.All(state.Devices, d => Assert.All(d.Channels, c => Assert.Equal(DeviceControllerTypeEnum.Lock, c.DeviceType)));
+            Assert.All(state.Devices, d => Assert.All(d.Channels, c => Assert.Equal(DeviceControllerTypeEnum.RFID, c.DeviceType)));
             var events = ((DeviceStatusInfo)host.Run("GetDeviceState", "SL-1")).Events;
             Assert.Equal(new[] { DeviceEventTypeEnum.Info, DeviceEventTypeEnum.Info, DeviceEventTypeEnum.Error }, events.Select(e => e.Type));
 

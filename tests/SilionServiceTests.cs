@@ -1,3 +1,5 @@
+using System.Net;
+using System.Net.Sockets;
 using Elvalin.Kiosk.Core.Models.Services.Device;
 using Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services;
 using Elvalin.Kiosk.SmartLocker.Models.Enums;
@@ -135,6 +137,75 @@ namespace Elvalin.Kiosk.Tests
             Assert.Equal((900, false), ((int)Parameter("SL-A", "Timeout"), (bool)Parameter("SL-A", "CombineTags")));
             Assert.Equal((1500, true), ((int)Parameter("SL-B", "Timeout"), (bool)Parameter("SL-B", "CombineTags")));
             Assert.All(((DeviceInfo[])host.Run("GetDevices")).Cast<RFIDChannelDeviceInfo>(), d => Assert.Equal(900, d.ReaderDevice.ScanInterval));
+        }
+
+        private static DeviceStateEnum ReaderState(PlatformHost host) => ((DeviceStateRequest)host.Run("EnrollDeviceState")).Devices.Single(d => d.DeviceSerialNumber == "SL-1").State;
+
+        /// <summary>
+        /// Starts one reader of two antennas, waits for the two start-up scans and then for a
+        /// Refresh that reaches the reader, so the reader is idle, then takes the reader away.
+        /// </summary>
+        private static PlatformHost StartAndLoseAnIdleReader(out SilionReader lost)
+        {
+            var reader = lost = Reader(1, 2);
+            var host = Start(Device("SL-1", "", 2, reader.Address));
+            Eventually(() => reader.Requests.Count(r => r.Command == "syncinventory") >= 4, "the start-up scans did not run");
+            Eventually(() =>
+            {
+                var before = reader.Requests.Count;
+                Act(host, "SL-1", "Refresh");
+                return reader.Requests.Count > before;
+            }, "Refresh did not reach the reader");
+            reader.Dispose();
+            return host;
+        }
+
+        private static SilionReader Restart(SilionReader reader)
+        {
+            var back = new SilionReader(reader.Address);
+            back.Antennas.UnionWith(reader.Antennas);
+            back.Start();
+            return back;
+        }
+
+        [Fact]
+        public void AReaderThatIsGoneIsOfflineUntilItAnswersAgain()
+        {
+            var host = StartAndLoseAnIdleReader(out var reader);
+            Act(host, "SL-1", "Refresh");
+            Assert.Equal(DeviceStateEnum.Offline, ReaderState(host));
+            Assert.Equal(DeviceStatusEnum.Offline, ((RFIDChannelDeviceInfo)((DeviceInfo[])host.Run("GetDevices"))[0]).Status);
+
+            using var back = Restart(reader);
+            Act(host, "SL-1", "Refresh");
+            Assert.Equal(DeviceStateEnum.Online, ReaderState(host));
+        }
+
+        [Fact]
+        public void AnInventoryStartThatFailedDoesNotBlockLaterScans()
+        {
+            var host = StartAndLoseAnIdleReader(out var reader);
+            Assert.NotNull(Record.Exception(() => host.Run("EnrollStart")));
+            using var back = Restart(reader);
+            Act(host, "SL-1", "Refresh");
+            Assert.Contains(back.Requests, r => r.Command == "syncinventory");
+        }
+
+        [Fact]
+        public void ARequestToAFrozenReaderEndsAtItsTimeout()
+        {
+            var host = StartAndLoseAnIdleReader(out var reader);
+            var frozen = new TcpListener(IPAddress.Parse(reader.Address), 8080);
+            frozen.Start();
+            try
+            {
+                Assert.True(Task.Run(() => Act(host, "SL-1", "Refresh")).Wait(TimeSpan.FromSeconds(30)), "the requests did not time out");
+                Assert.All(Channels(host, "SL-1"), c => Assert.Equal(0, c.State));
+            }
+            finally
+            {
+                frozen.Stop();
+            }
         }
     }
 }

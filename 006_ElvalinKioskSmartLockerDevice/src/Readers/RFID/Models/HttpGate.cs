@@ -159,6 +159,7 @@ public class HttpGate : IHttpGate
         await CheckDelay();
 
         var _httpClient = new HttpClient();
+        _httpClient.Timeout = TimeSpan.FromMilliseconds(Timeout);
         StringContent? requestContent = null;
         if (!String.IsNullOrEmpty(json))
         {

@@ -199,8 +199,9 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
                 }
                 catch (Exception e)
                 {
-                    // Only a wrapped HttpRequestException marks the reader Offline; other failures
-                    // mark just this channel as Error.
+                    // A wrapped HttpRequestException (the reader cannot be reached) marks the reader
+                    // Offline, which the end of the scan keeps; any failure marks this channel
+                    // Offline.
                     if (e.InnerException is HttpRequestException)
                     {
                         SetState(RfidDeviceState.Offline);
@@ -215,8 +216,9 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
         }
         finally
         {
-            // Runs even on the reboot path, after the nested scan has already set its own state.
-            SetState(error ? RfidDeviceState.Error : RfidDeviceState.Idle);
+            // Runs even on the reboot path, after the nested scan has already set its own state. A
+            // reader found Offline stays so until a later scan reaches it.
+            if (DeviceState != RfidDeviceState.Offline) SetState(error ? RfidDeviceState.Error : RfidDeviceState.Idle);
         }
     }
     public void ScanBatchChannels()
@@ -365,25 +367,33 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
 
         }
 
-        var task = Gate.StartAsyncInventoryAsync(request);
-        task.Wait();
-
-        lock (Channels)
+        try
         {
-            switch (task.Result.ErrCode)
-            {
-                // 20010 means inventory is already running, which counts as success here.
-                case 0:
-                //Async Inventory already started
-                case 20010:
-                    result = true;
-                    break;
+            var task = Gate.StartAsyncInventoryAsync(request);
+            task.Wait();
 
-                //inventory is not running
-                case 100009:
-                    needRescan = true;
-                    break;
+            lock (Channels)
+            {
+                switch (task.Result.ErrCode)
+                {
+                    // 20010 means inventory is already running, which counts as success here.
+                    case 0:
+                    //Async Inventory already started
+                    case 20010:
+                        result = true;
+                        break;
+
+                    //inventory is not running
+                    case 100009:
+                        needRescan = true;
+                        break;
+                }
             }
+        }
+        finally
+        {
+            // A start that did not succeed leaves the reader Idle, as StopAsyncInventory does.
+            if (!result) SetState(RfidDeviceState.Idle);
         }
 
         if (needRescan) ScanChannels();

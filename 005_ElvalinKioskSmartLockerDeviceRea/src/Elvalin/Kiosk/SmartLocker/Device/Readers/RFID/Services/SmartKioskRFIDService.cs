@@ -205,7 +205,6 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                     var channel = new ChannelStateInfo();
                     channel.Channel = i;
                     channel.State = (int)ch.State;
-                    channel.DeviceType = DeviceControllerTypeEnum.Lock;
                     channels.Add(channel);
                 }
 
