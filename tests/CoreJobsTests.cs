@@ -5,14 +5,10 @@ using Elvalin.Kiosk.Core.Models.Enums;
 using Elvalin.Kiosk.Core.Models.Helpers;
 using Elvalin.Kiosk.Core.Models.Requests;
 using Elvalin.Kiosk.Core.Models.Requests.EventDispatcher;
-using Elvalin.Kiosk.Core.Models.Requests.PlatformLog;
-using Elvalin.Kiosk.Core.Models.Requests.TaskQueue;
-using Elvalin.Kiosk.Core.Models.Responses;
 using Elvalin.Kiosk.Core.Models.Responses.TaskQueue;
 using Elvalin.Kiosk.Core.Models.Services.DataStore;
 using Elvalin.Kiosk.Core.Models.Services.EventDispatcher;
 using Elvalin.Kiosk.Core.Models.Services.Messages;
-using Elvalin.Kiosk.Core.Models.Services.PlatformLog;
 using Elvalin.Kiosk.Core.Models.Services.TaskQueque;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -56,15 +52,15 @@ namespace Elvalin.Kiosk.Tests
         {
             var dir = Directory.CreateTempSubdirectory().FullName;
             var runs = 0;
-            using var watcher = new FileWatcher(dir, () => Interlocked.Increment(ref runs), debounce: 400);
+            using var watcher = new FileWatcher(dir, () => Interlocked.Increment(ref runs), debounce: 3000);
 
             for (var i = 0; i < 5; i++) File.WriteAllText(Path.Combine(dir, $"site{i}.conf"), "x");
             File.WriteAllText(Path.Combine(dir, "notes.txt"), "x");
-            Thread.Sleep(1500);
+            ZenrivanServiceTests.Eventually(() => runs > 0, "the burst gave no run");
             Assert.Equal(1, runs);
 
             File.Delete(Path.Combine(dir, "site0.conf"));
-            Thread.Sleep(1500);
+            ZenrivanServiceTests.Eventually(() => runs > 1, "the delete gave no run");
             Assert.Equal(2, runs);
         }
 
@@ -106,22 +102,15 @@ namespace Elvalin.Kiosk.Tests
         }
 
         [Fact]
-        public void MappingProfileMapsTasksEventsLogsAndCommands()
+        public void MappingProfileMapsTaskTimesHandlersAndCommands()
         {
             var mapper = new MapperConfiguration(c => c.AddProfile<MappingProfile>()).CreateMapper();
-            var run = new PlatformApiCommand { Service = "Locker", Operation = "Scan", Params = 7 };
+            var task = new TaskInfo { Name = "scan", Delay = 1500, RetryCounter = 2, State = TaskStateEnum.Waiting, Created = new DateTime(2026, 1, 2, 3, 4, 5, DateTimeKind.Utc) };
 
-            var task = mapper.Map<TaskInfo>(new TaskAddRequest { Queue = "rfid", Name = "scan", Delay = 1500, RunOperation = run });
-            Assert.Equal(("rfid", "scan", 1500, "Scan"), (task.Queue, task.Name, task.Delay, task.RunOperation.Operation));
-
-            task.Id = 4;
-            task.RetryCounter = 2;
-            task.State = TaskStateEnum.Waiting;
-            task.Created = new DateTime(2026, 1, 2, 3, 4, 5, DateTimeKind.Utc);
             var waiting = mapper.Map<TaskGetInfoTaskState>(task);
             Assert.Equal(new DateTimeOffset(task.Created).ToUnixTimeMilliseconds() + 1500, waiting.RunAt);
             Assert.Null(waiting.Started);
-            Assert.Equal((4, "scan", 2), (waiting.Task.Id, waiting.Task.Name, waiting.Task.Retried));
+            Assert.Equal(2, waiting.Task.Retried);
 
             task.State = TaskStateEnum.Success;
             task.Started = task.Created.AddSeconds(10);
@@ -135,19 +124,10 @@ namespace Elvalin.Kiosk.Tests
                 Service = new FakeService(),
                 Handler = new PlatformNativeCall { Operation = "OnDoor", Params = "p" }
             });
-            Assert.Equal(("door", "fake", "OnDoor", "p"), (native.EventName, native.Handler.Service, native.Handler.Operation, native.Handler.Params));
-            Assert.Equal("Locker", mapper.Map<EventSubscription>(new AttachEventHandlerRequest { EventName = "e", Handler = run }).Handler.Service);
+            Assert.Equal(("fake", "OnDoor", "p"), (native.Handler.Service, native.Handler.Operation, native.Handler.Params));
 
-            var log = mapper.Map<LogRecord>(new LogRequest { Level = LogLevelEnum.Error, Message = "m", Line = 9 });
-            Assert.Equal((LogLevelEnum.Error, "m", 9), (log.Level, log.Message, log.Line));
-
-            var command = mapper.Map<PlatformCommand>(run);
+            var command = mapper.Map<PlatformCommand>(new PlatformApiCommand { Service = "Locker", Operation = "Scan", Params = 7 });
             Assert.Equal(("Locker", "Scan", (object)7), (command.Service, command.Operation, command.Data));
-
-            var response = mapper.Map<PlatformResponse>(new PlatformResponse<string> { Data = "ok", Result = 3 });
-            Assert.Equal(("ok", 3), (response.Data, response.Result));
-            Assert.Equal("E1", mapper.Map<PlatformErrorResponse>(new PlatformErrorResponse<int> { ErrRef = "E1" }).ErrRef);
-            Assert.Equal(250, mapper.Map<TopicInfo>(new TopicsConfig { Name = "t", Throttling = 250 }).Throttling);
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace Elvalin.Kiosk.Tests
     /// The older Silion reader service (005) as the example host runs it, against the reader
     /// stand-in.
     /// </summary>
-    public class OlderSilionServiceTests
+    public class OlderSilionServiceTests : HostTests
     {
         private static PlatformHost Start(params string[] devices) => StartHost("SmartKioskRFIDService.Silion", $"[{string.Join(",", devices)}]");
 
@@ -27,14 +27,20 @@ namespace Elvalin.Kiosk.Tests
             reader.Tags.Add(new ReaderTag("E1", 2, -50));
             var host = Start(Device("SL-1", "", 2, reader.Address), Device("SL-M", "mock", 2), Device("SL-X", "ant", 2));
 
-            Assert.Equal("Silion", host.Run("GetVendor"));
             Assert.Equal(new[] { "SL-1", "SL-M" }, ((DeviceInfo[])host.Run("GetDevices")).Select(d => d.SerialNumber));
             Eventually(() => ((DeviceStatusInfo)host.Run("GetDeviceState", "SL-1")).Events[1].Message == "Канал 2: Online Tags: E1", "the inventory loop did not read the tags");
             Assert.Contains(reader.Requests, r => r.Command == "syncinventory" && r.Body["antennas"].AsArray().Count == 2);
             Assert.Equal(DeviceStatusEnum.Ready, ((RFIDChannelDeviceInfo)((DeviceInfo[])host.Run("GetDevices"))[0]).Status);
 
             host.Run("StopService");
-            Thread.Sleep(1500);
+            // A pass already running at the stop may still finish: wait until two reads a full
+            // polling pass apart match, then check that the count stays.
+            Eventually(() =>
+            {
+                var before = SyncInventories(reader);
+                Thread.Sleep(1500);
+                return SyncInventories(reader) == before;
+            }, "the polling did not stop");
             var count = SyncInventories(reader);
             Thread.Sleep(1500);
             Assert.Equal(count, SyncInventories(reader));

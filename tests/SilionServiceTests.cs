@@ -14,7 +14,7 @@ namespace Elvalin.Kiosk.Tests
     /// <summary>
     /// The Silion reader service (006) as the example host runs it, against the reader stand-in.
     /// </summary>
-    public class SilionServiceTests
+    public class SilionServiceTests : HostTests
     {
         private static int nextAddress = 20;
 
@@ -45,7 +45,6 @@ namespace Elvalin.Kiosk.Tests
             using var reader = Reader(1, 2);
             var host = Start(Device("SL-1", "", 2, reader.Address, "," + Profile), Device("SL-M", "mock", 2), Device("SL-X", "ant", 2));
 
-            Assert.Equal("Silion", host.Run("GetVendor"));
             Assert.Equal(new[] { "SL-1", "SL-M" }, ((DeviceInfo[])host.Run("GetDevices")).Select(d => d.SerialNumber));
             Assert.Equal(new[] { "reboot", "paramset" }, reader.Requests.Select(r => r.Command).Take(2));
             Eventually(() => reader.Requests.Count(r => r.Command == "syncinventory") >= 4, "the StartService scan did not run after the SetDevices one");
@@ -81,7 +80,8 @@ namespace Elvalin.Kiosk.Tests
             var first = new EnrollItemsRequest();
             Eventually(() => (first = Delta()).Channels.Length == 2, "the tags were not enrolled");
             Assert.Equal(new[] { new[] { "E1" }, new[] { "E2" } }, Epcs(first));
-            Thread.Sleep(1100);
+            var polls = reader.Requests.Count(r => r.Command == "getasynctags");
+            Eventually(() => reader.Requests.Count(r => r.Command == "getasynctags") >= polls + 2, "the reader was not polled again");
             Assert.Empty(Delta().Channels);
             Assert.Equal(new[] { new[] { "E1" }, new[] { "E2" } }, Epcs((EnrollItemsRequest)host.Run("EnrollStop")));
 

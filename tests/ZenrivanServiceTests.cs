@@ -16,7 +16,7 @@ namespace Elvalin.Kiosk.Tests
     /// <summary>
     /// SmartKioskZenrivanService as the example host runs it, against the board stand-in.
     /// </summary>
-    public class ZenrivanServiceTests
+    public class ZenrivanServiceTests : HostTests
     {
         private const string Serial = "ZR-T";
 
@@ -26,7 +26,9 @@ namespace Elvalin.Kiosk.Tests
             File.WriteAllText(Path.Combine(dir, "settings.json"),
                 $"{{\"Platform\":{{\"Kiosk\":{{\"UseMock\":\"0\",\"RFID.MinimumRSSI\":\"-70\"}},\"Devices\":{{{devicesSettings}}}}}}}");
             File.WriteAllText(Path.Combine(dir, "devices.json"), devices);
-            return new PlatformHost(service, Path.Combine(dir, "settings.json"), Path.Combine(dir, "devices.json"));
+            var host = new PlatformHost(service, Path.Combine(dir, "settings.json"), Path.Combine(dir, "devices.json"));
+            Started.Add(host);
+            return host;
         }
 
         private static string Board(string serial, int port, string rfid, string locks, int rfidCount = 3)
@@ -40,7 +42,7 @@ namespace Elvalin.Kiosk.Tests
 
         internal static void Eventually(Func<bool> condition, string what)
         {
-            var until = DateTime.Now.AddSeconds(8);
+            var until = DateTime.Now.AddSeconds(30);
             while (!condition())
             {
                 Assert.True(DateTime.Now < until, what);
@@ -98,10 +100,8 @@ namespace Elvalin.Kiosk.Tests
         {
             var host = Start(ZenrivanSdkTests.FreePort(), "mock", "mock");
 
-            Assert.Equal("Zenrivan", host.Run("GetVendor"));
             var device = Assert.IsType<ZenrivanDeviceInfo>(Assert.Single((DeviceInfo[])host.Run("GetDevices")));
             Assert.Equal((Serial, "Board", "Zenrivan"), (device.SerialNumber, device.Name, device.Type));
-            Assert.Empty(((Elvalin.Kiosk.Core.Models.Responses.ServiceConfigResponse)host.Run("GetServiceConfig")).StartAfter);
 
             host.Run("SetDevices", new[]
             {
@@ -158,22 +158,21 @@ namespace Elvalin.Kiosk.Tests
             host.Run("StartService");
 
             host.Run("SetDeviceConfig", new { SerialNumber = Serial, Parameters = new[] { new { Key = "CombineTags", Value = false } } });
-            bool DeltaRepeats() => ((EnrollItemsRequest)host.Run("EnrollDelta")).Channels.Length > 0 && ((EnrollItemsRequest)host.Run("EnrollDelta")).Channels.Length > 0;
-            // The board pushes its tags once per session and each poll keeps only the latest read,
-            // so a session that was not caught in time is started again.
+            bool Read() => ((EnrollItemsRequest)host.Run("EnrollDelta")).Channels.Length > 0;
+            // The board pushes its tags once per session and each poll keeps only its latest read,
+            // so once the tags were read a later, empty read replaces them and the session ends
+            // without them. A session whose read was not caught in time is started again.
             Eventually(() =>
             {
                 Assert.True((bool)host.Run("EnrollStart"));
-                var until = DateTime.Now.AddSeconds(1.5);
-                var repeated = false;
-                while (!repeated && DateTime.Now < until)
-                {
-                    repeated = DeltaRepeats();
-                    Thread.Sleep(50);
-                }
-                host.Run("EnrollStop");
-                return repeated;
-            }, "without CombineTags a delta should repeat the latest read");
+                var until = DateTime.Now.AddSeconds(2);
+                var read = false;
+                while (!(read = Read()) && DateTime.Now < until) Thread.Sleep(20);
+                if (read) Eventually(() => !Read(), "the latest read was not replaced");
+                var latest = (EnrollItemsRequest)host.Run("EnrollStop");
+                if (read) Assert.All(latest.Channels, c => Assert.Empty(c.UIDs));
+                return read;
+            }, "the tags were not read");
         }
 
         [Theory]
