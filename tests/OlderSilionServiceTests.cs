@@ -32,6 +32,9 @@ namespace Elvalin.Kiosk.Tests
             Assert.Contains(reader.Requests, r => r.Command == "syncinventory" && r.Body["antennas"].AsArray().Count == 2);
             Assert.Equal(DeviceStatusEnum.Ready, ((RFIDChannelDeviceInfo)((DeviceInfo[])host.Run("GetDevices"))[0]).Status);
 
+            // The scan SetDevices starts may wait long for the Devices lock: let both start-up
+            // channel scans finish before the stop.
+            Eventually(() => reader.Requests.Count(r => r.Command == "syncinventory" && r.Body["antennas"].AsArray().Count == 1) >= 4, "the start-up channel scans did not run");
             host.Run("StopService");
             // A pass already running at the stop may still finish: wait until two reads a full
             // polling pass apart match, then check that the count stays.
