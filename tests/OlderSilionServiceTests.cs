@@ -68,14 +68,7 @@ namespace Elvalin.Kiosk.Tests
         {
             using var reader = Reader(1, 2);
             var host = Start(Device("SL-1", "", 3, reader.Address), Device("SL-M", "mock", 3));
-            Eventually(() => Channels(host, "SL-1")[1].State == 1 && Channels(host, "SL-M")[1].State == 1, "the channels were not scanned");
-
-            var state = (DeviceStateRequest)host.Run("EnrollDeviceState");
-            Assert.All(state.Devices, d => Assert.Equal(DeviceStateEnum.Error, d.State));
-            Assert.All(state.Devices, d => Assert.Equal(new[] { (1, 1), (2, 1), (3, 0) }, d.Channels.Select(c => (c.Channel, c.State))));
-            Assert.All(state.Devices, d => Assert.All(d.Channels, c => Assert.Equal(DeviceControllerTypeEnum.RFID, c.DeviceType)));
-            var events = ((DeviceStatusInfo)host.Run("GetDeviceState", "SL-1")).Events;
-            Assert.Equal(new[] { DeviceEventTypeEnum.Info, DeviceEventTypeEnum.Info, DeviceEventTypeEnum.Error }, events.Select(e => e.Type));
+            AssertTheThirdChannelIsFaulty(host);
 
             reader.Dispose();
             Act(host, "SL-1", "Refresh");

@@ -92,11 +92,13 @@ namespace Elvalin.Kiosk.Tests
             host.Run("EnrollStop");
         }
 
-        [Fact]
-        public void UsableChannelsAreNormalAndFaultyOnesCritical()
+        /// <summary>
+        /// Waits for the scan of a real reader SL-1 and a mock reader SL-M of three channels, the
+        /// third faulty, and checks that both report Error with two usable RFID channels and an
+        /// Error event for the third; returns SL-1's events.
+        /// </summary>
+        internal static DeviceEvent[] AssertTheThirdChannelIsFaulty(PlatformHost host)
         {
-            using var reader = Reader(1, 2);
-            var host = Start(Device("SL-1", "", 3, reader.Address), Device("SL-M", "mock", 3));
             Eventually(() => Channels(host, "SL-1")[1].State == 1 && Channels(host, "SL-M")[1].State == 1, "the channels were not scanned");
 
             var state = (DeviceStateRequest)host.Run("EnrollDeviceState");
@@ -105,6 +107,15 @@ namespace Elvalin.Kiosk.Tests
             Assert.All(state.Devices, d => Assert.All(d.Channels, c => Assert.Equal(DeviceControllerTypeEnum.RFID, c.DeviceType)));
             var events = ((DeviceStatusInfo)host.Run("GetDeviceState", "SL-1")).Events;
             Assert.Equal(new[] { DeviceEventTypeEnum.Info, DeviceEventTypeEnum.Info, DeviceEventTypeEnum.Error }, events.Select(e => e.Type));
+            return events;
+        }
+
+        [Fact]
+        public void UsableChannelsAreNormalAndFaultyOnesCritical()
+        {
+            using var reader = Reader(1, 2);
+            var host = Start(Device("SL-1", "", 3, reader.Address), Device("SL-M", "mock", 3));
+            var events = AssertTheThirdChannelIsFaulty(host);
             Assert.Equal("Канал 3: Offline", events[2].Message);
 
             reader.Antennas.Add(3);
