@@ -62,6 +62,14 @@ namespace Elvalin.Kiosk.Tests
             File.Delete(Path.Combine(dir, "site0.conf"));
             ZenrivanServiceTests.Eventually(() => runs > 1, "the delete gave no run");
             Assert.Equal(2, runs);
+
+            var failingDir = Directory.CreateTempSubdirectory().FullName;
+            var tries = 0;
+            using var failingOnce = new FileWatcher(failingDir, () => { if (Interlocked.Increment(ref tries) == 1) throw new IOException("reload failed"); }, debounce: 200);
+            File.WriteAllText(Path.Combine(failingDir, "a.conf"), "x");
+            ZenrivanServiceTests.Eventually(() => tries > 0, "the change gave no run");
+            File.WriteAllText(Path.Combine(failingDir, "b.conf"), "x");
+            ZenrivanServiceTests.Eventually(() => tries > 1, "a failed run stopped later runs");
         }
 
         [Fact]

@@ -66,24 +66,34 @@ namespace Elvalin.Kiosk.Core.Models.Helpers
 
         private void OnFileChanged(object sender, FileSystemEventArgs e)
         {
-            if (NginxReloadTimer == null) {
-                // One-shot timer: fires after Debounce ms, and period -1 disables repeats. With
-                // 2000, ten changes in one second give one run.
-                NginxReloadTimer = new Timer(TimerAction, null, Debounce, -1);
+            // Events arrive on several pool threads at once; the lock lets only one start a timer.
+            lock (Watchers) {
+                if (NginxReloadTimer == null) {
+                    // One-shot timer: fires after Debounce ms, and period -1 disables repeats. With
+                    // 2000, ten changes in one second give one run.
+                    NginxReloadTimer = new Timer(TimerAction, null, Debounce, -1);
+                }
             }
         }
 
         private void TimerAction(object stateInfo)
         {
             // Cleared only after the action returns, so changes during the action do not schedule
-            // another run.
-            Action.Invoke();
-            NginxReloadTimer = null;
+            // another run. An action that throws ends only this run, and later changes run it again.
+            try {
+                Action.Invoke();
+            }
+            catch (Exception) {
+            }
+            finally {
+                NginxReloadTimer = null;
+            }
         }
 
         public void Dispose()
         {
-            // Only the watchers are disposed; a pending timer may still fire.
+            // A pending run is dropped with the watchers.
+            NginxReloadTimer?.Dispose();
             foreach (var watcher in Watchers) {
                 watcher.Dispose();
             }

@@ -150,7 +150,7 @@ public class SystemServices : ISystemServices
 
         if (serv != null && serv.Type == SystemServiceTypeEnum.TerminalPackage)
         {
-            Services.Remove(serv);
+            lock (Services) Services.Remove(serv);
 
             var tmp = new List<SystemServiceInfo>(LoadExternalServices());
 
@@ -179,7 +179,7 @@ public class SystemServices : ISystemServices
             // the file.
             StopService(ext.Code);
 
-            Services.RemoveAll(t => t.Code == ext.Code);
+            lock (Services) Services.RemoveAll(t => t.Code == ext.Code);
 
             tmp.Remove(ext);
         }
@@ -266,7 +266,7 @@ public class SystemServices : ISystemServices
                 Arguments = "-Ao \"user,pid,args\""
             };
 
-            var p = System.Diagnostics.Process.Start(pStartInfo);
+            using var p = System.Diagnostics.Process.Start(pStartInfo);
 
             // Matches "user pid args" lines; the header line has no numeric PID, so it never
             // matches.
@@ -319,7 +319,7 @@ public class SystemServices : ISystemServices
     public void AddService(SystemServiceInfo serv)
     {
         // No duplicate check is made on the code.
-        Services.Add(serv);
+        lock (Services) Services.Add(serv);
         var prc = GetAllProcesses();
         SetServiceProcess(serv, prc);
     }
@@ -381,8 +381,8 @@ public class SystemServices : ISystemServices
                 SetConsoleCtrlHandler(IntPtr.Zero, true);
                 try
                 {
-                    // The second argument is a process group id, so the target must have been
-                    // started as a group leader for the event to reach it.
+                    // The second argument is a process group id; StartService starts each service
+                    // as a group leader, so the id is the process's own.
                     GenerateConsoleCtrlEvent(CTRL_BREAK_EVENT, (uint)process.Id);
                 }
                 finally
@@ -487,6 +487,7 @@ public class SystemServices : ISystemServices
         }
         finally
         {
+            prc.Dispose();
             item.Process = null;
         }
     }
@@ -503,6 +504,7 @@ public class SystemServices : ISystemServices
         // A service that is already running is not started a second time.
         if (item.Process != null && !item.Process.HasExited) return;
 
+        item.Process?.Dispose();
         item.Process = null;
 
         item.Process = new System.Diagnostics.Process()
@@ -515,6 +517,10 @@ public class SystemServices : ISystemServices
             },
             EnableRaisingEvents = true
         };
+
+        // On Windows the service leads its own process group, so the CTRL+BREAK event that
+        // SendGracefulStop sends to that group reaches it.
+        if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows)) item.Process.StartInfo.CreateNewProcessGroup = true;
 
         item.Process.Start();
 
@@ -562,7 +568,9 @@ public class SystemServices : ISystemServices
             // With a debugger attached, packages are not started automatically.
             if (!Debugger.IsAttached)
             {
-                foreach (var item in Services.Where(t => t.Type == SystemServiceTypeEnum.TerminalPackage).ToArray())
+                SystemServiceInfo[] packages;
+                lock (Services) packages = Services.Where(t => t.Type == SystemServiceTypeEnum.TerminalPackage).ToArray();
+                foreach (var item in packages)
                 {
                     StartService(item);
                 }
