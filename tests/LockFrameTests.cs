@@ -44,6 +44,9 @@ namespace Elvalin.Kiosk.Tests
             Assert.False(reply.IsSuccess);
             Assert.Equal("Invalid crc", reply.ResultMessage);
 
+            var empty = new LockResponse(new LockMessage { BoardId = 1, MessageType = MessageType.OpenLock }.Message());
+            Assert.Equal((false, "No data"), (empty.IsSuccess, empty.ResultMessage));
+
             var badHeader = new LockMessage { BoardId = 1, MessageType = MessageType.OpenLock }.Message();
             badHeader[0] = 0;
             Assert.Equal("Invalid header", new LockResponse(badHeader).ResultMessage);

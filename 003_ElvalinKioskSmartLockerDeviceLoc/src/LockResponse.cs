@@ -79,13 +79,13 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Locks
                 return;
             }
 
-            Data = new byte[(int)message[4]];
+            Data = new byte[0];
             BoardId = message[5];
             MessageType = (MessageType)message[6];
 
             
             // Data is whatever lies between the type byte and the checksum; when there is none it
-            // is left as a zeroed array of the frame length.
+            // stays empty and the reply has no result.
             if( message[ 4 ] - ServiceLength > 0)
                 Data = message.Skip(7).Take(message[4] - ServiceLength).ToArray();
             if (Data.Length > 0)
