@@ -50,7 +50,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Models
             CombineTags = combineTags;
             StopAndWaitTask();
             var started = Device.StartAsyncScan();
-            // A fresh source is needed because the previous one was cancelled in StopAndWaitTask.
+            // A fresh source is needed because the previous one was cancelled in StopAndWaitTask;
+            // its loop has ended there, so the old source is released.
+            StopToken.Dispose();
             StopToken = CancellationTokenSource.CreateLinkedTokenSource(SourceCancellationToken);
             if (started) RuningTask = Tasks.RegisterAndRun(new Core.Models.Requests.TaskQueue.TaskAddRequest() { Action = () =>
             {
@@ -88,7 +90,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Models
         }
 
         /// <summary>
-        /// A failure to stop the device scan is swallowed so the token is still cancelled.
+        /// A failure to stop the device scan is swallowed so the token is still cancelled. A loop
+        /// still running is waited for, so it cannot go on under the next session's token.
         /// </summary>
         private void StopAndWaitTask()
         {
@@ -96,7 +99,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Models
                 Device.StopAsyncScan();
             }catch{}
             StopToken.Cancel();
-            if(RuningTask != null && RuningTask.IsCompleted){
+            if(RuningTask != null){
                 RuningTask.Wait();
             }
         }
@@ -107,9 +110,12 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Models
         public EnrollItemsRequest StopEnroll()
         {
             StopAndWaitTask();
-            var data = new EnrollItemsRequest(){
-                Channels = ChannelInfoStashFull.ToArray()
-            };
+            EnrollItemsRequest data;
+            lock(ChannelInfoStashFull){
+                data = new EnrollItemsRequest(){
+                    Channels = ChannelInfoStashFull.ToArray()
+                };
+            }
             return data;
         }
 
