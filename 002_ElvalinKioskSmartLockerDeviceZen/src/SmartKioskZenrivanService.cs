@@ -124,18 +124,21 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
             InventoryPolling();
 
             List<ChannelInfo> channels = new List<ChannelInfo>();
-            foreach (var device in Devices)
+            lock (Devices)
             {
-                // RFID channels are numbered 1..Count. Each channel gives one entry even when it
-                // holds no tags, in which case UIDs is an empty array.
-                for (var chId = 1; chId <= device.ZenrivanDevice.RFID.Count; chId++)
+                foreach (var device in Devices)
                 {
-                    ChannelInfo ch = new ChannelInfo();
-                    ch.Channel = chId;
-                    ch.DeviceSerialNumber = device.SerialNumber;
+                    // RFID channels are numbered 1..Count. Each channel gives one entry even when it
+                    // holds no tags, in which case UIDs is an empty array.
+                    for (var chId = 1; chId <= device.ZenrivanDevice.RFID.Count; chId++)
+                    {
+                        ChannelInfo ch = new ChannelInfo();
+                        ch.Channel = chId;
+                        ch.DeviceSerialNumber = device.SerialNumber;
 
-                    ch.UIDs = device.ZenrivanDevice.GetChannelInventory((int)chId).Select(t => t.TagData).ToArray();
-                    channels.Add(ch);
+                        ch.UIDs = device.ZenrivanDevice.GetChannelInventory((int)chId).Select(t => t.TagData).ToArray();
+                        channels.Add(ch);
+                    }
                 }
             }
             
@@ -152,41 +155,44 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
         public DeviceStateRequest EnrollDeviceState()
         {
             List<DeviceStateInfo> devStates = new List<DeviceStateInfo>();
-            foreach (var device in Devices)
+            lock (Devices)
             {
-                DeviceStateInfo req = new DeviceStateInfo()
+                foreach (var device in Devices)
                 {
-                    DeviceSerialNumber = device.SerialNumber,
-                    State = device.ZenrivanDevice.State
-                };
-
-                List<ChannelStateInfo> ch = new List<ChannelStateInfo>();
-                // Channels that return no state are skipped, so the RFID entries can have gaps.
-                // Lock entries follow under the same Channel numbers, and DeviceType tells them
-                // apart.
-                for (var chId = 1; chId <= device.ZenrivanDevice.RFID.Count; chId++)
-                {
-                    var chState = device.ZenrivanDevice.GetChannel(chId);
-                    if (chState == null)
-                        continue;
-
-                    ch.Add(new ChannelStateInfo() { Channel = chId, 
-                                                        State = (int)chState.State, 
-                                                        DeviceType = DeviceControllerTypeEnum.RFID });
-                }
-
-                for (int lockId = 1; lockId <= device.ZenrivanDevice.Lock.Count; lockId++)
-                {
-                    ch.Add(new ChannelStateInfo()
+                    DeviceStateInfo req = new DeviceStateInfo()
                     {
-                        Channel = lockId,
-                        State = (int)device.ZenrivanDevice.GetState(lockId),
-                        DeviceType = DeviceControllerTypeEnum.Lock
-                    });
-                }
+                        DeviceSerialNumber = device.SerialNumber,
+                        State = device.ZenrivanDevice.State
+                    };
 
-                req.Channels = ch.ToArray();
-                devStates.Add(req);
+                    List<ChannelStateInfo> ch = new List<ChannelStateInfo>();
+                    // Channels that return no state are skipped, so the RFID entries can have gaps.
+                    // Lock entries follow under the same Channel numbers, and DeviceType tells them
+                    // apart.
+                    for (var chId = 1; chId <= device.ZenrivanDevice.RFID.Count; chId++)
+                    {
+                        var chState = device.ZenrivanDevice.GetChannel(chId);
+                        if (chState == null)
+                            continue;
+
+                        ch.Add(new ChannelStateInfo() { Channel = chId, 
+                                                            State = (int)chState.State, 
+                                                            DeviceType = DeviceControllerTypeEnum.RFID });
+                    }
+
+                    for (int lockId = 1; lockId <= device.ZenrivanDevice.Lock.Count; lockId++)
+                    {
+                        ch.Add(new ChannelStateInfo()
+                        {
+                            Channel = lockId,
+                            State = (int)device.ZenrivanDevice.GetState(lockId),
+                            DeviceType = DeviceControllerTypeEnum.Lock
+                        });
+                    }
+
+                    req.Channels = ch.ToArray();
+                    devStates.Add(req);
+                }
             }
 
             DeviceStateRequest hw = new DeviceStateRequest()
@@ -284,27 +290,30 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
         public EnrollItemsRequest EnrollItemsAsyncScan()
         {
             List<ChannelInfo> channels = new List<ChannelInfo>();
-            foreach (var device in Devices)
+            lock (Devices)
             {
-                // A failed async scan is ignored, and the inventory below is still reported from
-                // whatever the board last held.
-                try
+                foreach (var device in Devices)
                 {
-                    device.ZenrivanDevice.EnrollItemsAsyncScan();
-                }
-                catch
-                {
+                    // A failed async scan is ignored, and the inventory below is still reported from
+                    // whatever the board last held.
+                    try
+                    {
+                        device.ZenrivanDevice.EnrollItemsAsyncScan();
+                    }
+                    catch
+                    {
 
-                }
+                    }
 
-                for (var chId = 1; chId <= device.ZenrivanDevice.RFID.Count; chId++)
-                {
-                    ChannelInfo ch = new ChannelInfo();
-                    ch.Channel = chId;
-                    ch.DeviceSerialNumber = device.SerialNumber;
+                    for (var chId = 1; chId <= device.ZenrivanDevice.RFID.Count; chId++)
+                    {
+                        ChannelInfo ch = new ChannelInfo();
+                        ch.Channel = chId;
+                        ch.DeviceSerialNumber = device.SerialNumber;
 
-                    ch.UIDs = device.ZenrivanDevice.GetChannelInventory((int)chId).Select(t => t.TagData).ToArray();
-                    channels.Add(ch);
+                        ch.UIDs = device.ZenrivanDevice.GetChannelInventory((int)chId).Select(t => t.TagData).ToArray();
+                        channels.Add(ch);
+                    }
                 }
             }
 
@@ -318,9 +327,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
 
 
         /// <summary>
-        /// All devices are started even after one fails, but &amp;&amp; stops calling
-        /// StartAsyncInventory once started is false. Devices after the first failure are not
-        /// started. With no devices it returns true.
+        /// All devices are started even after one fails; the result is false if any failed. With
+        /// no devices it returns true.
         /// </summary>
         public bool StartAsyncScan()
         {
@@ -330,7 +338,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                 foreach (var device in Devices)
                 {
 
-                    started = started && device.ZenrivanDevice.StartAsyncInventory();
+                    started = device.ZenrivanDevice.StartAsyncInventory() && started;
                 }
 
                 return started;
@@ -486,12 +494,15 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
             var events = new List<DeviceEvent>();
 
             device = this.Devices.FirstOrDefault(t => t.SerialNumber == serialNumber);
+            // An unknown serial has no channels or events to report, and its status stays Unknown.
+            if (device == null) return new DeviceStatusInfo(serialNumber) { Events = new DeviceEvent[0] };
 
-            // Every channel is assumed to return state. Only Online counts as Info, and any other
-            // state is reported as Warning.
+            // Channels that return no state are skipped, as in EnrollDeviceState. Only Online
+            // counts as Info, and any other state is reported as Warning.
             for (var i = 0; i < device.ZenrivanDevice.RFID.Count; i++)
             {
                 var rdr = device.ZenrivanDevice.GetChannel(i + 1);
+                if (rdr == null) continue;
                 var rdrid = (i + 1).ToString();
                 DeviceEventTypeEnum evtype =
                     rdr.State switch

@@ -61,6 +61,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
             if (Lock == null)
                 Lock = new DeviceChannelInfo { Count = 0, Method = "none", Type = DeviceControllerTypeEnum.Lock };
 
+            if (RFID == null)
+                RFID = new DeviceChannelInfo { Count = 0, Method = "none", Type = DeviceControllerTypeEnum.RFID };
+
             ScanInterval = scanInterval;
             RestartInterval = restartInterval;
             Logger = logger;
@@ -322,6 +325,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
 
         public LockResponse OpenAllLocks()
         {
+            // With no board online there is nobody to send to, and the reply says so.
+            if (Devices.Count == 0 && Lock.Method != "mock") return new LockResponse(new byte[0]);
+
             switch (Lock.Method)
             {
                 case "mock":
@@ -353,6 +359,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
         {
             var channel = LockStates.FirstOrDefault(t => t.Channel == channelId);
             if (channel == null) return GetResponse(channelId);
+            if (Devices.Count == 0 && Lock.Method != "mock") return new SingleLockResponse(new byte[0]);
 
             switch (Lock.Method)
             {
@@ -455,7 +462,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
         {
             if (Devices.Count == 0) return;
 
-            FoundTags.Clear();
+            lock (FoundTags) FoundTags.Clear();
             // A fresh event is created per scan so a signal left from an earlier scan cannot
             // release this wait.
             InventoryEvent = new ManualResetEvent(false);
@@ -663,8 +670,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
             GracefulStop = false;
             if (Devices.Count == 0) return false;
             // The list is cleared before launching so readings from a previous scan are not
-            // enrolled again.
-            FoundTags.Clear();
+            // enrolled again; late pushes of that scan are added under the same lock.
+            lock (FoundTags) FoundTags.Clear();
             InventoryEvent = new ManualResetEvent(false);
             LaunchAsyncInventory();
 
@@ -677,6 +684,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
             // The flag is set before the stop request so the end-of-inventory push that follows
             // signals the waiter instead of relaunching.
             GracefulStop = true;
+            if (Devices.Count == 0) return false;
             Server.SendAsync(Devices.First().Value, new ReqRfidStopInventory());
 
             return true;
