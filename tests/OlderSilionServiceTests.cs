@@ -89,7 +89,7 @@ namespace Elvalin.Kiosk.Tests
         }
 
         [Fact]
-        public void TimeoutGoesToEveryReader()
+        public void TimeoutGoesToItsOwnReader()
         {
             var host = Start(Device("SL-A", "mock", 1), Device("SL-B", "mock", 1));
             int Timeout(string serial) => (int)((DeviceConfigInfo)host.Run("GetDeviceConfig", serial)).Configs[0].Parameters.Single(p => p.Name == "Timeout").Value;
@@ -97,7 +97,7 @@ namespace Elvalin.Kiosk.Tests
 
             Assert.True((bool)host.Run("SetDeviceConfig", new { SerialNumber = "SL-A", Parameters = new[] { new { Key = "Timeout", Value = 700 } } }));
             Assert.Equal((700, 1500), (Timeout("SL-A"), Timeout("SL-B")));
-            Assert.All(((DeviceInfo[])host.Run("GetDevices")).Cast<RFIDChannelDeviceInfo>(), d => Assert.Equal(700, d.ReaderDevice.ScanInterval));
+            Assert.Equal(new[] { 700, 250 }, ((DeviceInfo[])host.Run("GetDevices")).Cast<RFIDChannelDeviceInfo>().Select(d => d.ReaderDevice.ScanInterval));
         }
     }
 }

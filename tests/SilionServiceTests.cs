@@ -138,7 +138,7 @@ namespace Elvalin.Kiosk.Tests
         }
 
         [Fact]
-        public void TimeoutGoesToEveryReaderAndCombineTagsIsKeptPerReader()
+        public void TimeoutAndCombineTagsAreKeptPerReader()
         {
             var host = Start(Device("SL-A", "mock", 1), Device("SL-B", "mock", 1));
             object Parameter(string serial, string name) => ((DeviceConfigInfo)host.Run("GetDeviceConfig", serial)).Configs[0].Parameters.Single(p => p.Name == name).Value;
@@ -147,7 +147,7 @@ namespace Elvalin.Kiosk.Tests
             Assert.True((bool)host.Run("SetDeviceConfig", new { SerialNumber = "SL-A", Parameters = new object[] { new { Key = "Timeout", Value = 900 }, new { Key = "CombineTags", Value = false } } }));
             Assert.Equal((900, false), ((int)Parameter("SL-A", "Timeout"), (bool)Parameter("SL-A", "CombineTags")));
             Assert.Equal((1500, true), ((int)Parameter("SL-B", "Timeout"), (bool)Parameter("SL-B", "CombineTags")));
-            Assert.All(((DeviceInfo[])host.Run("GetDevices")).Cast<RFIDChannelDeviceInfo>(), d => Assert.Equal(900, d.ReaderDevice.ScanInterval));
+            Assert.Equal(new[] { 900, 250 }, ((DeviceInfo[])host.Run("GetDevices")).Cast<RFIDChannelDeviceInfo>().Select(d => d.ReaderDevice.ScanInterval));
         }
 
         private static DeviceStateEnum ReaderState(PlatformHost host) => ((DeviceStateRequest)host.Run("EnrollDeviceState")).Devices.Single(d => d.DeviceSerialNumber == "SL-1").State;
@@ -200,6 +200,24 @@ namespace Elvalin.Kiosk.Tests
             using var back = Restart(reader);
             Act(host, "SL-1", "Refresh");
             Assert.Contains(back.Requests, r => r.Command == "syncinventory");
+        }
+
+        [Fact]
+        public void AReaderThatAsksForARebootIsScannedAgain()
+        {
+            using var reader = Reader(1, 2);
+            var host = Start(Device("SL-1", "", 2, reader.Address));
+            Eventually(() => reader.Requests.Count(r => r.Command == "syncinventory") >= 4, "the start-up scans did not run");
+            string[] Since(int count) => reader.Requests.Skip(count).Select(r => r.Command).ToArray();
+
+            reader.NextErrors["syncinventory"] = 100003;
+            var before = reader.Requests.Count;
+            Eventually(() =>
+            {
+                Act(host, "SL-1", "Refresh");
+                return Since(before).Contains("reboot");
+            }, "Refresh did not reach the reader");
+            Assert.Equal(new[] { "reboot", "syncinventory", "syncinventory" }, Since(before).SkipWhile(c => c != "reboot"));
         }
 
         [Fact]

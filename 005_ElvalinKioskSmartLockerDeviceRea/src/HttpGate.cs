@@ -108,7 +108,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
 
         private async Task<string> SendAsync(string url, string json)
         {
-            HttpClient _httpClient = new HttpClient();
+            using HttpClient _httpClient = new HttpClient();
 
             StringContent requestContent = null;
             if (!string.IsNullOrEmpty(json))
@@ -117,7 +117,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
             }
 
             _httpClient.Timeout = TimeSpan.FromMilliseconds(Timeout);
-            var response = await _httpClient.PostAsync(url, requestContent);
+            using var response = await _httpClient.PostAsync(url, requestContent);
 
             // Check if the response was successful
             response.EnsureSuccessStatusCode();

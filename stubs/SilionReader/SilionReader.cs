@@ -44,6 +44,12 @@ namespace SilionReaderStandIn
         /// </summary>
         public ConcurrentQueue<(string Command, JsonNode Body)> Requests { get; } = new ConcurrentQueue<(string, JsonNode)>();
 
+        /// <summary>
+        /// An error code a caller gives for the next request of a command, e.g. 100003 for a
+        /// syncinventory; that request is answered with it and not carried out.
+        /// </summary>
+        public ConcurrentDictionary<string, int> NextErrors { get; } = new ConcurrentDictionary<string, int>();
+
         private int[] asyncAntennas = new int[0];
         private bool asyncBankData;
 
@@ -83,6 +89,8 @@ namespace SilionReaderStandIn
             var antennas = body?["antennas"]?.AsArray().Select(a => (int)a!).ToArray() ?? new int[0];
             lock (this)
             {
+                if (NextErrors.TryRemove(command, out var error))
+                    return Reply(command, error, "error");
                 switch (command)
                 {
                     case "syncinventory":

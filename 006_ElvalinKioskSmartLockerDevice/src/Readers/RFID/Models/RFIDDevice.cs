@@ -175,10 +175,13 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
                                 // A reader error 100003 triggers a full reboot and reconfigure,
                                 // then a fresh channel scan, but at most once per 60 seconds so a
                                 // reader that keeps failing cannot loop into back-to-back reboots.
+                                // The rebooted reader is Idle, as after construction, so the
+                                // fresh scan is not refused as overlapping this one.
                                 if ((DateTime.Now - lastRebootTime).TotalSeconds > 60)
                                 {
                                     lastRebootTime = DateTime.Now;
                                     InitDevice();
+                                    SetState(RfidDeviceState.Idle);
                                     ScanChannels();
                                     return;
                                 }
@@ -216,9 +219,9 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
         }
         finally
         {
-            // Runs even on the reboot path, after the nested scan has already set its own state. A
-            // reader found Offline stays so until a later scan reaches it.
-            if (DeviceState != RfidDeviceState.Offline) SetState(error ? RfidDeviceState.Error : RfidDeviceState.Idle);
+            // Ends this scan only: on the reboot path the nested scan has already set its own state,
+            // and a reader found Offline stays so until a later scan reaches it.
+            if (DeviceState == RfidDeviceState.ChannelScan) SetState(error ? RfidDeviceState.Error : RfidDeviceState.Idle);
         }
     }
     public void ScanBatchChannels()
@@ -405,10 +408,9 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
     {
         if (Gate == null) return false;
 
-        var result = false;
+        bool needRescan = false, result = false;
         try
         {
-            var needRescan = false;
             var task = Gate.StopAsyncInventoryAsync(); 
            
             task.Wait();
@@ -427,11 +429,17 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
                 }
             }
 
-            if (needRescan) ScanChannels();
+            // No inventory runs, so the reader leaves Inventory before the rescan, which keeps the
+            // state it finds.
+            if (needRescan)
+            {
+                SetState(RfidDeviceState.Idle);
+                ScanChannels();
+            }
         }
         finally
         {
-            SetState(RfidDeviceState.Idle);
+            if (!needRescan) SetState(RfidDeviceState.Idle);
         }
 
         return result;
@@ -503,7 +511,12 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
             }
         }
 
-        if (needRescan) ScanChannels();
+        // No inventory runs, so the reader leaves Inventory before the rescan.
+        if (needRescan)
+        {
+            SetState(RfidDeviceState.Idle);
+            ScanChannels();
+        }
         if (invalidSession)
         {
             Logger.LogWarning("Silion RFID: getasynctags err_code 20011 (Invalid operation) — async inventory session lost, restarting");

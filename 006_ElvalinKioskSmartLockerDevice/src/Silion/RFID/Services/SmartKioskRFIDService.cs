@@ -188,30 +188,33 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
         {
             List<DeviceStateInfo> result = new List<DeviceStateInfo>();
 
-            foreach (var device in Devices)
+            lock (Devices)
             {
-                DeviceStateInfo channelResult = new DeviceStateInfo()
+                foreach (var device in Devices)
                 {
-                    DeviceSerialNumber = device.SerialNumber,
-                    State = device.ReaderDevice.State
-                };
-                List<ChannelStateInfo> channelStates = new List<ChannelStateInfo>();
-                // Channel numbers are 1-based and run from 1 to the configured channel count.
-                // Channels the reader returns null for are left out of the report.
-                for (int channelNumber = 1; channelNumber <= device.Channel.Count; channelNumber++)
-                {
-                    var channelInfo = device.ReaderDevice.GetChannel(channelNumber);
-                    if (channelInfo == null) continue;
+                    DeviceStateInfo channelResult = new DeviceStateInfo()
+                    {
+                        DeviceSerialNumber = device.SerialNumber,
+                        State = device.ReaderDevice.State
+                    };
+                    List<ChannelStateInfo> channelStates = new List<ChannelStateInfo>();
+                    // Channel numbers are 1-based and run from 1 to the configured channel count.
+                    // Channels the reader returns null for are left out of the report.
+                    for (int channelNumber = 1; channelNumber <= device.Channel.Count; channelNumber++)
+                    {
+                        var channelInfo = device.ReaderDevice.GetChannel(channelNumber);
+                        if (channelInfo == null) continue;
 
-                    ChannelStateInfo channelState = new ChannelStateInfo();
-                    channelState.Channel = channelNumber;
-                    channelState.State = (int)channelInfo.State;
-                    channelState.DeviceType = DeviceControllerTypeEnum.RFID;
-                    channelStates.Add(channelState);
+                        ChannelStateInfo channelState = new ChannelStateInfo();
+                        channelState.Channel = channelNumber;
+                        channelState.State = (int)channelInfo.State;
+                        channelState.DeviceType = DeviceControllerTypeEnum.RFID;
+                        channelStates.Add(channelState);
+                    }
+
+                    channelResult.Channels = channelStates.ToArray();
+                    result.Add(channelResult);
                 }
-
-                channelResult.Channels = channelStates.ToArray();
-                result.Add(channelResult);
             }
 
             DeviceStateRequest stateResult = new DeviceStateRequest()
@@ -229,9 +232,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
             bool useMock = PlatformConfiguration.GetValue("Platform", "Kiosk", "UseMock") == "1";
             string rssiStr = PlatformConfiguration.GetValue("Platform", "Kiosk", "RFID.MinimumRSSI").Trim();
             int minimumRssi = -10000;
-            // int.TryParse writes 0 to minimumRssi when the text does not parse. So a non-numeric
-            // setting gives a threshold of 0, while an empty setting keeps -10000.
-            if (!string.IsNullOrEmpty(rssiStr)) int.TryParse(rssiStr, out minimumRssi);
+            // int.TryParse writes 0 to minimumRssi when the text does not parse, so a non-numeric
+            // setting falls back to -10000, as an empty one does.
+            if (!string.IsNullOrEmpty(rssiStr) && !int.TryParse(rssiStr, out minimumRssi)) minimumRssi = -10000;
             lock (Devices)
             {
                 Devices.Clear();
@@ -378,9 +381,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
                 bool result = true;
                 foreach (var device in Devices)
                 {
-                    // && short-circuits. Once one reader fails to start, StartAsyncInventory is
-                    // not called on the readers after it, and the result is false.
-                    result = result && device.ReaderDevice.StartAsyncInventory();
+                    // Every reader is started even after one fails to start, and the result is
+                    // then false.
+                    result = device.ReaderDevice.StartAsyncInventory() && result;
                 }
                 return result;
             }
@@ -495,6 +498,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
 
             device = Devices.FirstOrDefault(t =>
                 t.SerialNumber == serialNumber);
+            // An unknown serial has no channels or events to report, and its status stays Unknown.
+            if (device == null) return new DeviceStatusInfo(serialNumber) { Events = new DeviceEvent[0] };
 
             for (int i = 0; i < device.Channel.Count; i++)
             {
@@ -546,11 +551,11 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
                 // Each parameter is stored per device under its key, a dot and the serial number,
                 // such as "Timeout.123".
                 PlatformConfiguration.SetValue("Platform", "Devices", parameter.Key + "." + request.SerialNumber, parameter.Value.ToString());
-                // A new Timeout value is applied at once to every reader, not just the one named
-                // in the request. Its stored value still belongs to that serial only.
+                // A new Timeout value is applied at once to the reader named in the request, whose
+                // stored value it is.
                 if (parameter.Key == "Timeout")
                 {
-                    foreach (var device in Devices)
+                    foreach (var device in Devices.Where(t => t.SerialNumber == request.SerialNumber))
                     {
                         device.ReaderDevice.ScanInterval = Convert.ToInt32(parameter.Value);
                     }

@@ -24,7 +24,7 @@ public class ParamResolver
                 var enumMember = field.GetCustomAttribute<EnumMemberAttribute>();
                 // The attribute is tried before the name on each field, so the earliest declared
                 // match wins whichever way it matched.
-                if (enumMember != null && string.Equals(enumMember.Value, value, comparison))
+                if (enumMember?.Value != null && string.Equals(enumMember.Value, value, comparison))
                 {
                     return (TEnum)field.GetValue(null);
                 }

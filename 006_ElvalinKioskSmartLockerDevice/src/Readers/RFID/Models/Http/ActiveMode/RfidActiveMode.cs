@@ -53,9 +53,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models.Http.ActiveMode
         {
             if (EventType == EventType.TagRead)
             {
-                // System.Text.Json ignores the Newtonsoft JsonProperty names on TagInfo, so short
-                // keys such as "ep" do not map unless the options say so.
-                return EventData.Deserialize<TagInfo[]>();
+                // Read with Newtonsoft, whose JsonProperty names on TagInfo map short keys such as
+                // "ep".
+                return JsonConvert.DeserializeObject<TagInfo[]>(EventData.GetRawText());
             }
             return null;
         }

@@ -162,22 +162,22 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
 
             List<Elvalin.Kiosk.SmartLocker.Models.Requests.ChannelInfo> channels = new List<Elvalin.Kiosk.SmartLocker.Models.Requests.ChannelInfo>();
 
-            // Runs without taking the Devices lock, so a concurrent SetDevices can change the list
-            // during enumeration.
-            foreach (var devices in Devices)
-            {
-                // Channels are numbered from 1 to Count inclusive; a board with Count 4 yields
-                // channels 1, 2, 3 and 4.
-                for (var chI = 1; chI <= devices.Channel.Count; chI++)
+            // Taken so a concurrent SetDevices cannot change the list during enumeration.
+            lock(Devices)
+                foreach (var devices in Devices)
                 {
-                    var channel = new Elvalin.Kiosk.SmartLocker.Models.Requests.ChannelInfo();
-                    channel.Channel = chI;
-                    channel.DeviceSerialNumber = devices.SerialNumber;
-                    channel.UIDs = devices.ReaderDevice.GetChannelInventory(chI).Select(t => t.TagData).ToArray();
+                    // Channels are numbered from 1 to Count inclusive; a board with Count 4 yields
+                    // channels 1, 2, 3 and 4.
+                    for (var chI = 1; chI <= devices.Channel.Count; chI++)
+                    {
+                        var channel = new Elvalin.Kiosk.SmartLocker.Models.Requests.ChannelInfo();
+                        channel.Channel = chI;
+                        channel.DeviceSerialNumber = devices.SerialNumber;
+                        channel.UIDs = devices.ReaderDevice.GetChannelInventory(chI).Select(t => t.TagData).ToArray();
 
-                    channels.Add(channel);
+                        channels.Add(channel);
+                    }
                 }
-            }
             EnrollItemsRequest enrollItemsRequest = new EnrollItemsRequest() { Channels = channels.ToArray() };
 
             return enrollItemsRequest;
@@ -188,30 +188,31 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
         {
             var devices = new List<DeviceStateInfo>();
 
-            foreach (var deviceChannelDevice in Devices)
-            {
-                var state = new DeviceStateInfo()
+            lock(Devices)
+                foreach (var deviceChannelDevice in Devices)
                 {
-                    DeviceSerialNumber = deviceChannelDevice.SerialNumber,
-                    State = deviceChannelDevice.ReaderDevice.State
-                };
-                List<ChannelStateInfo> channels = new List<ChannelStateInfo>();
-                for (int i = 1; i <= deviceChannelDevice.Channel.Count; i++)
-                {
-                    var ch = deviceChannelDevice.ReaderDevice.GetChannel(i);
-                    // Channels the reader does not return are left out of the report, not reported
-                    // as offline.
-                    if (ch == null) continue;
-                    var channel = new ChannelStateInfo();
-                    channel.Channel = i;
-                    channel.State = (int)ch.State;
-                    channels.Add(channel);
+                    var state = new DeviceStateInfo()
+                    {
+                        DeviceSerialNumber = deviceChannelDevice.SerialNumber,
+                        State = deviceChannelDevice.ReaderDevice.State
+                    };
+                    List<ChannelStateInfo> channels = new List<ChannelStateInfo>();
+                    for (int i = 1; i <= deviceChannelDevice.Channel.Count; i++)
+                    {
+                        var ch = deviceChannelDevice.ReaderDevice.GetChannel(i);
+                        // Channels the reader does not return are left out of the report, not reported
+                        // as offline.
+                        if (ch == null) continue;
+                        var channel = new ChannelStateInfo();
+                        channel.Channel = i;
+                        channel.State = (int)ch.State;
+                        channels.Add(channel);
+                    }
+
+                    state.Channels = channels.ToArray();
+                    devices.Add(state);
+
                 }
-
-                state.Channels = channels.ToArray();
-                devices.Add(state);
-
-            }
 
             DeviceStateRequest deviceStateRequest = new DeviceStateRequest()
                 { Devices = devices.ToArray() };
@@ -378,9 +379,10 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
         {
             var device = new RFIDChannelDeviceInfo();
             var events = new List<DeviceEvent>();
-            // The instance created above is replaced; an unknown serial gives null and the loop
-            // below throws.
+            // The instance created above is replaced; an unknown serial gives null, which has no
+            // channels or events to report, and its status stays Unknown.
             device = Devices.FirstOrDefault(t => t.SerialNumber == serialNumber);
+            if (device == null) return new DeviceStatusInfo(serialNumber) { Events = new DeviceEvent[0] };
 
 
             for (int i = 0; i < device.Channel.Count; i++)
@@ -424,10 +426,10 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                 {
                     case "Timeout":
                         {
-                            foreach (var device in Devices)
+                            foreach (var device in Devices.Where(t => t.SerialNumber == request.SerialNumber))
                             {
-                                // The new interval is applied to every reader, not only to the one
-                                // with the requested serial.
+                                // The new interval is applied to the reader with the requested
+                                // serial, whose setting it is.
                                 device.ReaderDevice.ScanInterval = Convert.ToInt32(parameter.Value);
                             }
                             break;
