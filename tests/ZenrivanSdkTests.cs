@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using SdkApi.Modules.Zenrivan.C001.Device;
 using SdkApi.Modules.Zenrivan.C001.Device.Eumn;
 using SdkApi.Modules.Zenrivan.C001.Device.Msg;
+using SdkApi.Modules.Zenrivan.C001.Device.Msg._0x29_Weigh;
 using SdkApi.Modules.Zenrivan.C001.Device.Res;
 using Xunit;
 using ZenrivanBoardStandIn;
@@ -82,6 +83,23 @@ namespace Elvalin.Kiosk.Tests
             var open = NextFrame(board);
             Assert.Equal(((byte)eCmdType.Rs485Lock, (byte)e485LockCmd.Unlock, true), (open.Type, open.Tag, open.CrcOk));
             Assert.Equal(new byte[] { 4 }, open.Data);
+
+            // Short user ids are front-padded, and each field stands at its documented offset.
+            byte[] Sent(ReqBase request)
+            {
+                server.SendAsync(online.DevIp, request);
+                var frame = NextFrame(board);
+                Assert.Equal(((byte)request.CmdType, request.CmdTag), (frame.Type, frame.Tag));
+                return frame.Data;
+            }
+            Assert.Equal(new byte[] { 0, 0, 0, 0, 1, 2, 5 }, Sent(new ReqGetFingerTemple { UserId = "0102", Id = 5 }));
+            Assert.Equal(new byte[] { 0, 0, 0, 0, 0, 0, 0x0A, 1, 0xAA, 0xBB }, Sent(new ReqFingerTempleToDeviceUid6 { UserIDStr = "0A", FingerID = 1, TemplateStr = "AABB" }));
+            Assert.Equal(new byte[] { 1, 0, 0, 0, 7 }, Sent(new ReqFingerprintDeleteUser { UserId = "7" }));
+            Assert.Equal(new byte[] { 2, 0, 0, 0, 7 }, Sent(new ReqFingerprintDeleteTemplate { UserId = "7" }));
+            Assert.Equal(new byte[] { 3 }, Sent(new ReqWeightGetCalibrationArg { ScaleAddr = 3 }));
+            var reportOn = new ReqHfr8ReportOnOff { OnOff = true };
+            Assert.Equal(new byte[] { 1 }, Sent(reportOn));
+            Assert.Equal((byte)eHfr8Module.ReportOnOff, reportOn.CmdTag);
 
             Assert.IsType<InvalidOperationException>(Record.Exception(() => { server.SendAsync("127.0.0.1:1", new ReqOpenLock()); }));
         }

@@ -36,11 +36,11 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
 
         internal override void SendPacked()
         {
-            // When no ID was set, CmdData is left as it was and only the local buffer is replaced.
+            // When no ID was set, a zeroed 6-byte ID is sent.
             if (this.userId != null)
                 this.CmdData = userId;
             else
-                this.userId = new byte[6];
+                this.CmdData = new byte[6];
         }
     }
 }

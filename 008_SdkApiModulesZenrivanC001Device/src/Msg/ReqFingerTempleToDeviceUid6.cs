@@ -57,20 +57,18 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
 
         internal override void SendPacked()
         {
-            // The buffer length is 7 plus the template; byte 0 is cleared here before the ID is
-            // copied.
-            this.CmdData = new byte[7 + fingerTemp.Length];
+            // The buffer length is 8 plus the template: the empty leading byte, 6 ID bytes, the
+            // FingerID byte, then the template; a 163-byte template gives 171.
+            this.CmdData = new byte[8 + fingerTemp.Length];
             //起始字节
             this.CmdData[0] = 0X00;
-            // The ID is copied from offset 0, so it overwrites the cleared leading byte.
-            int srcPos = 0;
+            // The ID follows the leading byte.
+            int srcPos = 1;
             //证件号6位
             Array.Copy(userId, 0, CmdData, srcPos, userId.Length);
-            // After this step the FingerID byte and the start of the template are written at the
-            // same offset 7.
-            srcPos += 7;
+            srcPos += 6;
             //分块指纹固定1
-            CmdData[srcPos] = this.FingerID;
+            CmdData[srcPos++] = this.FingerID;
             //指静脉模版
             Array.Copy(fingerTemp, 0, CmdData, srcPos, fingerTemp.Length);
         }

@@ -37,9 +37,9 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
                     // Five bytes: the delete type, then the 4-byte user id.
                     CmdData = new byte[5];
                     CmdData[0] = this.DelType;
-                    // UserId must be a hex string giving at least 4 bytes; for example, "00000001"
+                    // UserId is a hex string, front-padded with zeros to 4 bytes; for example, "1"
                     // gives 00 00 00 01.
-                    byte[] userId2 = SdkApi.Share.Comm.CustomConvert.DataConverts.HexStr_To_Bytes(this.UserId);
+                    byte[] userId2 = SdkApi.Share.Comm.CustomConvert.DataConverts.HexStr_To_Bytes(this.UserId.PadLeft(8, '0'));
                     Array.Copy(userId2, 0, CmdData, 1, 4);
                     break;
                 case 3:

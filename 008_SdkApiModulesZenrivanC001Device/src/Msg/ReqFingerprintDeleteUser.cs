@@ -37,9 +37,8 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
                     // Five bytes: the delete type, then the 4-byte user id.
                     CmdData = new byte[5];
                     CmdData[0] = this.DelType;
-                    // UserId must be hex giving at least 4 bytes; it is not padded here, unlike in
-                    // the register request.
-                    byte[] userId1 = SdkApi.Share.Comm.CustomConvert.DataConverts.HexStr_To_Bytes(this.UserId);
+                    // UserId is hex, front-padded with zeros to 4 bytes as in the register request.
+                    byte[] userId1 = SdkApi.Share.Comm.CustomConvert.DataConverts.HexStr_To_Bytes(this.UserId.PadLeft(8, '0'));
                     Array.Copy(userId1, 0, CmdData, 1, 4);
                     break;
                 case 2:

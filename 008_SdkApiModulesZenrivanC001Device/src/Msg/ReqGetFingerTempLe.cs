@@ -50,9 +50,8 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // The layout is 6 user bytes followed by the Id byte.
             this.CmdData = new byte[7];
-            byte[] t = DataConverts.HexStr_To_Bytes(UserId);
-            // Copies exactly 6 bytes, so UserId must convert to at least 6 bytes; it is not padded
-            // here, and extra bytes are dropped.
+            // UserId is front-padded with zeros to 6 bytes, and extra bytes are dropped.
+            byte[] t = DataConverts.HexStr_To_Bytes(UserId.PadLeft(12, '0'));
             Array.Copy(t, CmdData, 6);
             CmdData[6] = Id;
         }

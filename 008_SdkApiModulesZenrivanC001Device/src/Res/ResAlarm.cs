@@ -19,11 +19,12 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Res
 
         }
         /// <summary>
-        /// The warning type is not read from the payload and stays at the enum default.
+        /// The warning type is the frame's command tag, as the log reads it for warning frames.
         /// </summary>
         internal ResAlarm(byte[] recv)
         {
             NotifyAdditiveAttributeA(recv);
+            WarringType = (eWarnning)CmdTag;
         }
     }
 }

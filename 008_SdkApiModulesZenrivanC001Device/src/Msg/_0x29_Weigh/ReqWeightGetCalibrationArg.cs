@@ -9,13 +9,16 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg._0x29_Weigh
     {
         public byte ScaleAddr { get; set; }
 
-        /// <summary>
-        /// This class does not override SendPacked, so ScaleAddr is not packed here.
-        /// </summary>
         public ReqWeightGetCalibrationArg()
         {
             CmdType = eCmdType.Weigh;
             CmdTag = 0x11;
+        }
+
+        internal override void SendPacked()
+        {
+            // The scale address tells the device which scale's calibration is asked for.
+            CmdData = new byte[] { ScaleAddr };
         }
     }
 }
