@@ -439,6 +439,7 @@ public class SystemServices : ISystemServices
 
         if (prc == null || prc.HasExited)
         {
+            prc?.Dispose();
             item.Process = null;
             return;
         }
