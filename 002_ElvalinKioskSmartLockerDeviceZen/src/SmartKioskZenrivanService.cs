@@ -136,7 +136,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                         ch.Channel = chId;
                         ch.DeviceSerialNumber = device.SerialNumber;
 
-                        ch.UIDs = device.ZenrivanDevice.GetChannelInventory((int)chId).Select(t => t.TagData).ToArray();
+                        ch.UIDs = device.ZenrivanDevice.GetChannelInventory(chId).Select(t => t.TagData).ToArray();
                         channels.Add(ch);
                     }
                 }
@@ -311,7 +311,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
                         ch.Channel = chId;
                         ch.DeviceSerialNumber = device.SerialNumber;
 
-                        ch.UIDs = device.ZenrivanDevice.GetChannelInventory((int)chId).Select(t => t.TagData).ToArray();
+                        ch.UIDs = device.ZenrivanDevice.GetChannelInventory(chId).Select(t => t.TagData).ToArray();
                         channels.Add(ch);
                     }
                 }
@@ -490,10 +490,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
         [PlatformOperation]
         public DeviceStatusInfo GetDeviceState(string serialNumber)
         {
-            ZenrivanDeviceInfo device =  new ZenrivanDeviceInfo();
             var events = new List<DeviceEvent>();
 
-            device = this.Devices.FirstOrDefault(t => t.SerialNumber == serialNumber);
+            var device = this.Devices.FirstOrDefault(t => t.SerialNumber == serialNumber);
             // An unknown serial has no channels or events to report, and its status stays Unknown.
             if (device == null) return new DeviceStatusInfo(serialNumber) { Events = new DeviceEvent[0] };
 
@@ -503,7 +502,6 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
             {
                 var rdr = device.ZenrivanDevice.GetChannel(i + 1);
                 if (rdr == null) continue;
-                var rdrid = (i + 1).ToString();
                 DeviceEventTypeEnum evtype =
                     rdr.State switch
                     {
@@ -520,7 +518,6 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
             for (var i = 0; i < device.ZenrivanDevice.Lock.Count; i++)
             {
                 var rdr = device.ZenrivanDevice.GetState(i + 1);
-                var rdrid = (i + 1).ToString();
 
                 // An open lock is reported as Error, a closed one as Info, and anything else as
                 // Warning.

@@ -16,7 +16,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -50,7 +49,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
             // Any non-empty address still binds to all interfaces; the address value itself is
             // never used.
             if (!string.IsNullOrEmpty(address))
-                _serverAddress = $"0.0.0.0";
+                _serverAddress = "0.0.0.0";
 
             if (port.HasValue)
                 _serverPort = port.Value;
@@ -316,9 +315,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
         public LockStatusEnum GetState(int channelId)
         {
             var channel = LockStates.FirstOrDefault(t => t.Channel == channelId);
-            // Minus one marks a channel that does not exist, as no lock status has that value.
+            // Unknown marks a channel that does not exist.
             if (channel == null)
-                return (LockStatusEnum)(-1);
+                return LockStatusEnum.Unknown;
 
             return channel.Status;
         }
@@ -395,28 +394,20 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
 
         public AllLockResponse ReadAllLocks()
         {
-            List<byte> data = new() { 0 };
-            // The list is grown to two bytes so the span can write the header: a leading zero,
-            // then the configured lock count, followed by one status byte per lock.
-            CollectionsMarshal.SetCount(data, 2);
-            Span<byte> list = CollectionsMarshal.AsSpan(data);
-            int idx = 0;
-            list[idx++] = 0;
-            list[idx++] = (byte)Lock.Count;
-
-            // data2 is the same list, so the statuses are appended after the header.
-            var data2 = data;
+            // A leading zero, then the configured lock count, followed by one status byte per
+            // lock.
+            List<byte> data = new() { 0, (byte)Lock.Count };
 
             foreach (var ch in LockStates)
             {
-                data2.Add((byte)ch.Status);
+                data.Add((byte)ch.Status);
             }
 
             LockMessage message = new LockMessage()
             {
                 MessageType = MessageType.ReadAllLocks,
                 BoardId = 0,
-                Data = data2.ToArray()
+                Data = data.ToArray()
             };
 
             return new AllLockResponse(message.Message());
@@ -541,10 +532,10 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
         {
             lock (RFIDChannels)
             {
-                var chanel = RFIDChannels.FirstOrDefault(t => t.ChannelId == channelId);
-                if (chanel != null)
+                var channel = RFIDChannels.FirstOrDefault(t => t.ChannelId == channelId);
+                if (channel != null)
                 {
-                    chanel.Tags = tags;
+                    channel.Tags = tags;
                 }
             }
         }
@@ -578,36 +569,36 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan.Services
             {
                 List<TagInfo> Tags = new List<TagInfo>();
                 // One entry is produced per EPC, however many antennas read it.
-                var FoundTagsFinal = FoundTags.Select(t => t.epc).Distinct();
-                RealTag[] Tag;
+                var epcs = FoundTags.Select(t => t.epc).Distinct();
+                RealTag[] readings;
                 TagInfo FinalTag;
-                foreach (var item in FoundTagsFinal)
+                foreach (var epc in epcs)
                 {
-                    Tag = FoundTags.Where(t => t.epc == item).ToArray();
+                    readings = FoundTags.Where(t => t.epc == epc).ToArray();
                     // The strongest reading wins because rssi was negated on arrival: a tag seen
                     // at -40 on antenna 1 and -70 on antenna 2 is assigned to antenna 1.
-                    int max = Tag.Max(t => t.rssi);
-                    var maxChannel = Tag.First(t => t.rssi == max);
+                    int max = readings.Max(t => t.rssi);
+                    var strongest = readings.First(t => t.rssi == max);
                     FinalTag = new TagInfo()
                     {
-                        Antenna = maxChannel.antid,
-                        Epc = maxChannel.epc,
+                        Antenna = strongest.antid,
+                        Epc = strongest.epc,
                         FirstseenTimestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
-                        Rssi = maxChannel.rssi,
-                        ReadCount = Tag.Where(t => t.antid == maxChannel.antid).Sum(t => t.read)
+                        Rssi = strongest.rssi,
+                        ReadCount = readings.Where(t => t.antid == strongest.antid).Sum(t => t.read)
                     };
                     Tags.Add(FinalTag);
                 }
 
-                ChannelInfo chanel;
+                ChannelInfo channel;
 
                 switch (RFID.Method)
                 {
                     case "all":
-                        chanel = RFIDChannels.FirstOrDefault();
-                        if (chanel != null)
+                        channel = RFIDChannels.FirstOrDefault();
+                        if (channel != null)
                         {
-                            chanel.Tags = Tags.ToArray();
+                            channel.Tags = Tags.ToArray();
                         }
                         break;
                     default:
