@@ -14,10 +14,10 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Locks
 
             if (this.Data.Length > 1 )
             {
-                var dataL = Data[1];
-                if (dataL + 2 != Data.Length) throw new ArgumentException("Invalid message length");
+                var channelCount = Data[1];
+                if (channelCount + 2 != Data.Length) throw new ArgumentException("Invalid message length");
 
-                for (int i = 0; i < dataL; i++)
+                for (int i = 0; i < channelCount; i++)
                 {
                     // Channels are numbered from 1 here, taken from position in the reply, not
                     // from a field.

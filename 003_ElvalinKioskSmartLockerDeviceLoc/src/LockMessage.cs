@@ -27,7 +27,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Locks
         protected static byte GetCRC(IList<byte> message)
         {
             byte checkBit = message.First();
-            for (int i = 1; i < message.Count(); i++)
+            for (int i = 1; i < message.Count; i++)
             {
                 checkBit ^= message[i];
             }
