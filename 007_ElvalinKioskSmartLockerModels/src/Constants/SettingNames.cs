@@ -22,10 +22,6 @@ namespace Elvalin.Kiosk.SmartLocker.Models.Constants
         public const string TAG_AUTO_REGISTRATION = "tags.autoregistration";
         public const string TAG_REMOVE_UNLINKED = "tags.remove.unlinked";
         public const string TAG_RESCAN_INTERVAL = "tags.rescan.interval";
-        /// <summary>
-        /// The value is presumably one of SessionInventoryMode, but nothing shown here ties the two
-        /// together.
-        /// </summary>
         public const string TAG_SESSION_MODE = "tags.session.mode";
         public const string TAG_SESSION_CLEAR_ON_START = "tags.session.clear.on.start";
         public const string TAG_SESSION_DELTA_SEND_INTERVAL = "tags.session.delta.send.interval";
