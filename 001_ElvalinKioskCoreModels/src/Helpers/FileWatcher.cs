@@ -62,16 +62,16 @@ namespace Elvalin.Kiosk.Core.Models.Helpers
         /// <summary>
         /// Non-null while a delayed run is pending; events then do not start another timer.
         /// </summary>
-        private Timer NginxReloadTimer = null;
+        private Timer DebounceTimer = null;
 
         private void OnFileChanged(object sender, FileSystemEventArgs e)
         {
             // Events arrive on several pool threads at once; the lock lets only one start a timer.
             lock (Watchers) {
-                if (NginxReloadTimer == null) {
+                if (DebounceTimer == null) {
                     // One-shot timer: fires after Debounce ms, and period -1 disables repeats. With
                     // 2000, ten changes in one second give one run.
-                    NginxReloadTimer = new Timer(TimerAction, null, Debounce, -1);
+                    DebounceTimer = new Timer(TimerAction, null, Debounce, -1);
                 }
             }
         }
@@ -86,14 +86,14 @@ namespace Elvalin.Kiosk.Core.Models.Helpers
             catch (Exception) {
             }
             finally {
-                NginxReloadTimer = null;
+                DebounceTimer = null;
             }
         }
 
         public void Dispose()
         {
             // A pending run is dropped with the watchers.
-            NginxReloadTimer?.Dispose();
+            DebounceTimer?.Dispose();
             foreach (var watcher in Watchers) {
                 watcher.Dispose();
             }

@@ -18,9 +18,9 @@ namespace Elvalin.Kiosk.Core.Models.Helpers
             get
             {
                 // The path is re-read from common configuration on every access.
-                var info = _fullMaintenancePath;
-                if (File.Exists(info)) {
-                    var content = File.ReadAllText(info);
+                var path = _fullMaintenancePath;
+                if (File.Exists(path)) {
+                    var content = File.ReadAllText(path);
                     if (!string.IsNullOrEmpty(content)) {
                         // A missing or empty file gives a fresh default object rather than null.
                         return JsonConvert.DeserializeObject<MaintenanceInfo>(content);
@@ -97,9 +97,9 @@ namespace Elvalin.Kiosk.Core.Models.Helpers
         {
             // Deleting first drops old logs and state, so the next read starts from defaults
             // before Running is written.
-            var info = _fullMaintenancePath;
-            if (File.Exists(info)) {
-                File.Delete(info);
+            var path = _fullMaintenancePath;
+            if (File.Exists(path)) {
+                File.Delete(path);
             }
             SetState(MaintenanceStateEnum.Running);
         }
@@ -112,8 +112,8 @@ namespace Elvalin.Kiosk.Core.Models.Helpers
         public static void StopMaintenance(MaintenanceStateEnum state = MaintenanceStateEnum.Done)
         {
             // Without a file nothing was started, so nothing is written.
-            var info = _fullMaintenancePath;
-            if (File.Exists(info)) {
+            var path = _fullMaintenancePath;
+            if (File.Exists(path)) {
                 SetState(state);
             }
         }

@@ -49,7 +49,7 @@ namespace Elvalin.Kiosk.Core.Models.Interfaces
 
         /// <summary>
         /// The value is stored as a string whatever its type, so GetBoolValue and GetIntValue read
-        /// it back by parsing. A value they cannot read probably falls back to the default.
+        /// it back by parsing.
         /// </summary>
         void SetValue(string container, string section, string key, string value);
     }

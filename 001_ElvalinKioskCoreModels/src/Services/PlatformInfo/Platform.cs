@@ -1,3 +1,5 @@
+using Elvalin.Kiosk.Core.Models.Enums;
+
 namespace Elvalin.Kiosk.Core.Models.Services.PlatformInfo
 {
     /// <summary>
@@ -17,24 +19,24 @@ namespace Elvalin.Kiosk.Core.Models.Services.PlatformInfo
     /// </summary>
     public class ThreadManager
     {
-        public global::System.Int32 BusyThreads { get; set; }
+        public int BusyThreads { get; set; }
 
-        public global::System.Int32 CreatedThreads { get; set; }
+        public int CreatedThreads { get; set; }
 
-        public global::System.Int32 IdleThreads { get; set; }
+        public int IdleThreads { get; set; }
 
-        public global::System.String[] BusyThreadNames { get; set; }
+        public string[] BusyThreadNames { get; set; }
 
-        public global::System.Int32 Requests { get; set; }
+        public int Requests { get; set; }
     }
 
     public class Log
     {
-        public global::System.Int32 MessageCount { get; set; }
+        public int MessageCount { get; set; }
 
-        public global::System.Int32 MessagesPerSecond { get; set; }
+        public int MessagesPerSecond { get; set; }
 
-        public global::System.Int32 WriteQueueSize { get; set; }
+        public int WriteQueueSize { get; set; }
     }
 
     /// <summary>
@@ -42,13 +44,13 @@ namespace Elvalin.Kiosk.Core.Models.Services.PlatformInfo
     /// </summary>
     public class PrinterEvents
     {
-        public global::System.Int32 TotalOccurrences { get; set; }
+        public int TotalOccurrences { get; set; }
 
-        public global::System.Int32 OpenOccurrences { get; set; }
+        public int OpenOccurrences { get; set; }
 
-        public global::System.Int32 TotalExecutions { get; set; }
+        public int TotalExecutions { get; set; }
 
-        public global::System.Int32 ActiveExecutions { get; set; }
+        public int ActiveExecutions { get; set; }
     }
 
     /// <summary>
@@ -56,15 +58,15 @@ namespace Elvalin.Kiosk.Core.Models.Services.PlatformInfo
     /// </summary>
     public class MemCacheMetrics
     {
-        public global::System.Int32 Size { get; set; }
+        public int Size { get; set; }
 
-        public global::System.Int32 MaxSize { get; set; }
+        public int MaxSize { get; set; }
 
-        public global::System.Int32 Hits { get; set; }
+        public int Hits { get; set; }
 
-        public global::System.Int32 Misses { get; set; }
+        public int Misses { get; set; }
 
-        public global::System.Int32 Updates { get; set; }
+        public int Updates { get; set; }
     }
 
     /// <summary>
@@ -72,19 +74,19 @@ namespace Elvalin.Kiosk.Core.Models.Services.PlatformInfo
     /// </summary>
     public class DataStore
     {
-        public global::System.Int32 Size { get; set; }
+        public int Size { get; set; }
 
-        public global::System.Int32 Commit { get; set; }
+        public int Commit { get; set; }
 
-        public global::System.Int32 Rollback { get; set; }
+        public int Rollback { get; set; }
 
-        public global::System.Int32 Get { get; set; }
+        public int Get { get; set; }
 
-        public global::System.Int32 GetSubtree { get; set; }
+        public int GetSubtree { get; set; }
 
-        public global::System.Int32 Set { get; set; }
+        public int Set { get; set; }
 
-        public global::System.Int32 Delete { get; set; }
+        public int Delete { get; set; }
     }
 
     public class WorkersMetrics
@@ -100,24 +102,24 @@ namespace Elvalin.Kiosk.Core.Models.Services.PlatformInfo
     /// </summary>
     public class WorkerMetric
     {
-        public global::System.Int32 ProcessId { get; set; }
+        public int ProcessId { get; set; }
 
-        public global::Elvalin.Kiosk.Core.Models.Enums.ProcStateEnum State { get; set; }
+        public ProcStateEnum State { get; set; }
 
-        public global::System.Int32 RequestCount { get; set; }
+        public int RequestCount { get; set; }
     }
 
     public class Messages
     {
-        public global::System.Int32 Connections { get; set; }
+        public int Connections { get; set; }
 
-        public global::System.Int32 Subscriptions { get; set; }
+        public int Subscriptions { get; set; }
 
-        public global::System.Int32 Queued { get; set; }
+        public int Queued { get; set; }
 
-        public global::System.Int32 Sent { get; set; }
+        public int Sent { get; set; }
 
-        public global::System.Int32 History { get; set; }
+        public int History { get; set; }
     }
 
     /// <summary>
@@ -137,15 +139,15 @@ namespace Elvalin.Kiosk.Core.Models.Services.PlatformInfo
 
     public class Cache
     {
-        public global::System.Int32 Size { get; set; }
+        public int Size { get; set; }
 
-        public global::System.Int32 MaxSize { get; set; }
+        public int MaxSize { get; set; }
 
-        public global::System.Int32 Hits { get; set; }
+        public int Hits { get; set; }
 
-        public global::System.Int32 Misses { get; set; }
+        public int Misses { get; set; }
 
-        public global::System.Int32 Updates { get; set; }
+        public int Updates { get; set; }
     }
 
     public class Orm
@@ -154,20 +156,20 @@ namespace Elvalin.Kiosk.Core.Models.Services.PlatformInfo
         /// Read from the camelCase key "sessionPool"; Cache uses the default name.
         /// </summary>
         [Newtonsoft.Json.JsonProperty("sessionPool")]
-        public global::Elvalin.Kiosk.Core.Models.Services.PlatformInfo.SessionPool SessionPool { get; set; }
+        public SessionPool SessionPool { get; set; }
 
-        public global::Elvalin.Kiosk.Core.Models.Services.PlatformInfo.Cache Cache { get; set; }
+        public Cache Cache { get; set; }
     }
 
     public class SessionPool
     {
-        public global::System.Int32 InUse { get; set; }
+        public int InUse { get; set; }
 
-        public global::System.Int32 InPool { get; set; }
+        public int InPool { get; set; }
 
-        public global::System.Int32 Created { get; set; }
+        public int Created { get; set; }
 
-        public global::System.Int32 Requests { get; set; }
+        public int Requests { get; set; }
     }
     
 }

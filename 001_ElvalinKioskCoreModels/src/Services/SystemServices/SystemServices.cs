@@ -14,7 +14,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using static System.Net.Mime.MediaTypeNames;
 
 namespace Elvalin.Kiosk.Core.Models.Services.SystemServices;
 
@@ -277,8 +276,6 @@ public class SystemServices : ISystemServices
 
             p.WaitForExit();
 
-            var lines = output.Split("\n").Skip(1);
-
             var result = new List<SystemProcessInfo>();
 
             // Multiline anchors '^' at each line, so every process line gives one match.
@@ -421,7 +418,7 @@ public class SystemServices : ISystemServices
             using var http = new System.Net.Http.HttpClient { Timeout = HttpStopRequestTimeout };
             using var content = new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
 
-            var url = "http://127.0.0.1:" + 14014.ToString() + "/platform/command";
+            var url = "http://127.0.0.1:14014/platform/command";
             http.PostAsync(url, content).GetAwaiter().GetResult();
         }
         catch
