@@ -108,7 +108,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
 
         private async Task<string> SendAsync(string url, string json)
         {
-            using HttpClient _httpClient = new HttpClient();
+            using HttpClient httpClient = new HttpClient();
 
             StringContent requestContent = null;
             if (!string.IsNullOrEmpty(json))
@@ -116,8 +116,8 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
                 requestContent = new StringContent(json, Encoding.UTF8, "application/json");
             }
 
-            _httpClient.Timeout = TimeSpan.FromMilliseconds(Timeout);
-            using var response = await _httpClient.PostAsync(url, requestContent);
+            httpClient.Timeout = TimeSpan.FromMilliseconds(Timeout);
+            using var response = await httpClient.PostAsync(url, requestContent);
 
             // Check if the response was successful
             response.EnsureSuccessStatusCode();

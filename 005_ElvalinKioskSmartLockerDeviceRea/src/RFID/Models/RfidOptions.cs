@@ -1,5 +1,3 @@
-using System.Reflection.Metadata;
-
 namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
 {
     public class RfidOptions

@@ -164,16 +164,16 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
 
             // Taken so a concurrent SetDevices cannot change the list during enumeration.
             lock(Devices)
-                foreach (var devices in Devices)
+                foreach (var device in Devices)
                 {
                     // Channels are numbered from 1 to Count inclusive; a board with Count 4 yields
                     // channels 1, 2, 3 and 4.
-                    for (var chI = 1; chI <= devices.Channel.Count; chI++)
+                    for (var chI = 1; chI <= device.Channel.Count; chI++)
                     {
                         var channel = new Elvalin.Kiosk.SmartLocker.Models.Requests.ChannelInfo();
                         channel.Channel = chI;
-                        channel.DeviceSerialNumber = devices.SerialNumber;
-                        channel.UIDs = devices.ReaderDevice.GetChannelInventory(chI).Select(t => t.TagData).ToArray();
+                        channel.DeviceSerialNumber = device.SerialNumber;
+                        channel.UIDs = device.ReaderDevice.GetChannelInventory(chI).Select(t => t.TagData).ToArray();
 
                         channels.Add(channel);
                     }
@@ -329,10 +329,10 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                     epc = "";
                     if (actionRequest.Parameters.ContainsKey("epc"))
                         epc = actionRequest.Parameters.First(t => t.Key == "epc").Value;
-                    var channelId2 = Convert.ToInt32(actionRequest.Parameters.First(t => t.Key == "channelId").Value);
+                    var targetChannelId = Convert.ToInt32(actionRequest.Parameters.First(t => t.Key == "channelId").Value);
                     // The channel must be positive; a missing channelId parameter has already
                     // thrown above.
-                    if (!string.IsNullOrEmpty(epc) && channelId2 > 0)
+                    if (!string.IsNullOrEmpty(epc) && targetChannelId > 0)
                     {
                         // Сначала удаляем из всех каналов
                         for (int c = 0; c < dev.Channel.Count; c++)
@@ -349,13 +349,13 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                         // Затем правим на тот что просили
                         {
                             // The target channel is not checked against the board's channel count.
-                            var channelTags = dev.ReaderDevice.GetChannelInventory(channelId2).ToList();
+                            var channelTags = dev.ReaderDevice.GetChannelInventory(targetChannelId).ToList();
                             channelTags.Add(new TagInfo()
                             {
                                 Epc = epc,
-                                Antenna = channelId2
+                                Antenna = targetChannelId
                             });
-                            dev.ReaderDevice.SetChannelInventory(channelId2, channelTags.ToArray());
+                            dev.ReaderDevice.SetChannelInventory(targetChannelId, channelTags.ToArray());
                         }
                     }
 
@@ -377,11 +377,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
         [PlatformOperation]
         public DeviceStatusInfo GetDeviceState(string serialNumber)
         {
-            var device = new RFIDChannelDeviceInfo();
             var events = new List<DeviceEvent>();
-            // The instance created above is replaced; an unknown serial gives null, which has no
-            // channels or events to report, and its status stays Unknown.
-            device = Devices.FirstOrDefault(t => t.SerialNumber == serialNumber);
+            // An unknown serial has no channels or events to report, and its status stays Unknown.
+            var device = Devices.FirstOrDefault(t => t.SerialNumber == serialNumber);
             if (device == null) return new DeviceStatusInfo(serialNumber) { Events = new DeviceEvent[0] };
 
 
@@ -545,7 +543,7 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
                 {
                     new DeviceConfigGroup()
                     {
-                        GroupName = $"Readers",
+                        GroupName = "Readers",
                         Actions = actions.ToArray(),
                         Parameters = new DeviceConfig[]{
                             new DeviceConfig()
