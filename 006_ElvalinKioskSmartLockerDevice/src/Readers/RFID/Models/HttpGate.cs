@@ -158,8 +158,8 @@ public class HttpGate : IHttpGate
     {
         await CheckDelay();
 
-        using var _httpClient = new HttpClient();
-        _httpClient.Timeout = TimeSpan.FromMilliseconds(Timeout);
+        using var httpClient = new HttpClient();
+        httpClient.Timeout = TimeSpan.FromMilliseconds(Timeout);
         StringContent? requestContent = null;
         if (!String.IsNullOrEmpty(json))
         {
@@ -167,7 +167,7 @@ public class HttpGate : IHttpGate
         }
         // The request body is written to the trace log whole, with the URL.
         Logger.LogTrace("RFID request: " + url + (String.IsNullOrEmpty(json) ? "" : (" data: "+ json)));
-        using var response = await _httpClient.PostAsync(url, requestContent);
+        using var response = await httpClient.PostAsync(url, requestContent);
 
         // A non-success status throws HttpRequestException here, so callers never deserialize an
         // error body.

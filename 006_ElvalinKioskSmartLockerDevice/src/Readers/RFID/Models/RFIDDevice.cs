@@ -143,9 +143,6 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
     // scan all channels (Channel Scan Mode)
     public void ScanChannels()
     {
-        // errorFlag is raised by the first channel that answers with an error code and stays up,
-        // so such a channel leaves the reader in Error after the scan.
-        var errorFlag = false;
         if (Gate == null) return;
         if (!SetState(RfidDeviceState.ChannelScan)) return;
 
@@ -155,6 +152,8 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
             channels = Channels.ToArray();
         }
 
+        // error is raised by the first channel that answers with an error code and stays up, so
+        // such a channel leaves the reader in Error after the scan.
         var error = false;
         try
         {
@@ -190,13 +189,12 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
                             case 20010: break;
                             default:
                                 Logger.LogError($"Error code: {task.Result.ErrCode} for {channel.ChannelId}"); 
-                                errorFlag = true;
+                                error = true;
                                 channel.State = RfidChannelStateEnum.Offline;
                                 break;
                         }
                     }
 
-                    error |= errorFlag;
                     // Add a small delay between channel scans
                     Task.Delay(50).Wait();
                 }
@@ -241,7 +239,6 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
             EnrollItemsAsyncScan();
         }
         StopAsyncInventory();
-        return;
     }
     public void ScanBatchChannelsOld()
     {
@@ -483,7 +480,7 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
                         // A zero first-seen timestamp is filled with the current Unix time in
                         // seconds, so downstream code always gets a nonzero value.
                         if (firstItem.FirstseenTimestamp == 0)
-                            firstItem.FirstseenTimestamp = ((DateTimeOffset)DateTime.UtcNow).ToUnixTimeSeconds();
+                            firstItem.FirstseenTimestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
                         itemList.Add(firstItem);
                     }

@@ -91,13 +91,13 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Models
         {
             // Does nothing until SetConfig has built a gate.
             if (Gate == null) return;
-            ChannelInfo[] temp;
+            ChannelInfo[] channels;
             lock (Channels)
             {
                 // Works on a snapshot so the lock is not held across the whole loop.
-                temp = Channels.ToArray();
+                channels = Channels.ToArray();
             }
-            foreach (ChannelInfo channel in temp)
+            foreach (ChannelInfo channel in channels)
             {
                 try
                 {

@@ -493,10 +493,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
         [PlatformOperation]
         public DeviceStatusInfo GetDeviceState(string serialNumber)
         {
-            RFIDChannelDeviceInfo device = new RFIDChannelDeviceInfo();
             List<DeviceEvent> events = new List<DeviceEvent>();
 
-            device = Devices.FirstOrDefault(t =>
+            RFIDChannelDeviceInfo device = Devices.FirstOrDefault(t =>
                 t.SerialNumber == serialNumber);
             // An unknown serial has no channels or events to report, and its status stays Unknown.
             if (device == null) return new DeviceStatusInfo(serialNumber) { Events = new DeviceEvent[0] };
@@ -504,7 +503,6 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
             for (int i = 0; i < device.Channel.Count; i++)
             {
                 var channel = device.ReaderDevice.GetChannel(i + 1);
-                string channelName = (i + 1).ToString();
                 DeviceEventTypeEnum evType;
                 // Only Online counts as Info. Offline and any other state are reported as
                 // Error.
@@ -570,12 +568,12 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
             RFIDChannelDeviceInfo device = Devices.First(x => x.SerialNumber == serialNumber);
             // Test actions (add, remove and move tag) are offered only for simulated readers.
             // Refresh is offered for every reader.
-            bool deviceModemMode = device.ReaderDevice is RFIDDeviceMock;
+            bool deviceMockMode = device.ReaderDevice is RFIDDeviceMock;
             List<DeviceAction> deviceActions = new List<DeviceAction>();
             List<KeyValue> channelValues = new List<KeyValue>();
             List<KeyValue> epcValues = new List<KeyValue>();
 
-            if (deviceModemMode)
+            if (deviceMockMode)
             {
                 for (int channelId = 0; channelId < device.Channel.Count; channelId++)
                 {
