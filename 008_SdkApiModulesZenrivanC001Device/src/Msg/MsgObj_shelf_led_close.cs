@@ -28,7 +28,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // Type and tag are the same as ReqShelfLedClose, so both produce the same frame.
             this.CmdType = eCmdType.LED;
-            this.CmdTag = 0x08;
+            this.CmdTag = (byte)eLED.shelf_led_close;
         }
 
         internal override void SendPacked()

@@ -10,6 +10,6 @@ public class Req485LockAllOpen : ReqBase
     public Req485LockAllOpen()
     {
         CmdType = eCmdType.Rs485Lock;
-        CmdTag = 6;
+        CmdTag = (byte)e485LockCmd.OpenAllLock;
     }
 }

@@ -12,7 +12,7 @@ public class Req485LockOpen : ReqBase
     public Req485LockOpen()
     {
         CmdType = eCmdType.Rs485Lock;
-        CmdTag = 1;
+        CmdTag = (byte)e485LockCmd.Unlock;
     }
 
     internal override void SendPacked()

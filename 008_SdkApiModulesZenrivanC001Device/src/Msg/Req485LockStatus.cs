@@ -12,6 +12,6 @@ public class Req485LockStatus : ReqBase
     public Req485LockStatus()
     {
         CmdType = eCmdType.Rs485Lock;
-        CmdTag = 2;
+        CmdTag = (byte)e485LockCmd.GetLockStaus;
     }
 }

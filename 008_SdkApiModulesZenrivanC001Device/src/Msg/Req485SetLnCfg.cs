@@ -13,7 +13,7 @@ public class Req485SetLnCfg : ReqBase
     public Req485SetLnCfg()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 21;
+        CmdTag = (byte)eFunctionSet.LnLockCount;
     }
 
     internal override void SendPacked()

@@ -21,7 +21,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
             // Tag 0x02 matches the off state used by ReqLedLightSwitch, so both map to the same
             // device command.
             this.CmdType = eCmdType.LED;
-            this.CmdTag = 0x02;
+            this.CmdTag = (byte)eLED.CloseLightLED;
         }
 
         internal override void SendPacked()

@@ -21,7 +21,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
             // Tag 0x01 matches the on state used by ReqLedLightSwitch, so both map to the same
             // device command.
             this.CmdType = eCmdType.LED;
-            this.CmdTag = 0x01;
+            this.CmdTag = (byte)eLED.OpenLightLED;
         }
 
         internal override void SendPacked()

@@ -21,7 +21,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
             // Tag 0x01 is the same header that ReqOpenLock uses; the two differ only in the
             // optional lock number byte.
             this.CmdType = eCmdType.Lock;
-            this.CmdTag = 0x01;
+            this.CmdTag = (byte)eLock.OpenLock;
         }
 
         internal override void SendPacked()

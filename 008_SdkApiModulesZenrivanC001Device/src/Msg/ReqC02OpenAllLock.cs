@@ -16,7 +16,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // Sent with no data bytes; per the class note, the command opens the doors only once.
             this.CmdType = eCmdType.Lock;
-            this.CmdTag = 0x06;
+            this.CmdTag = (byte)eLock.OpenAllLock;
         }
 
     }

@@ -12,7 +12,7 @@ public class ReqCabinetNum : ReqBase
     public ReqCabinetNum()
     {
         CmdType = eCmdType.Address;
-        CmdTag = 1;
+        CmdTag = (byte)eAddress.setAddress;
     }
 
     internal override void SendPacked()

@@ -24,7 +24,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // The data is JSON text, not a fixed binary layout.
             this.CmdType = eCmdType.RFID;
-            this.CmdTag = 0x14;
+            this.CmdTag = (byte)eRFID.IntegratedInventory;
         }
 
         internal override void SendPacked()

@@ -14,7 +14,7 @@ public class ReqFunctionGetBaseBandVersion : ReqBase
     public ReqFunctionGetBaseBandVersion()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 16;
+        CmdTag = (byte)eFunctionGet.GetBasebandVersion;
     }
 
     internal override void SendPacked()

@@ -10,6 +10,6 @@ public class ReqFunctionGetDevTime : ReqBase
     public ReqFunctionGetDevTime()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 17;
+        CmdTag = (byte)eFunctionGet.GetDevTime;
     }
 }

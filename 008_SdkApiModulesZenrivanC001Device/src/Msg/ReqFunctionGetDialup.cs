@@ -10,6 +10,6 @@ public class ReqFunctionGetDialup : ReqBase
     public ReqFunctionGetDialup()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 9;
+        CmdTag = (byte)eFunctionGet.GetDialup;
     }
 }

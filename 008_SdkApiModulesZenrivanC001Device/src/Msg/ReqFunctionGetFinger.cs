@@ -10,6 +10,6 @@ public class ReqFunctionGetFinger : ReqBase
     public ReqFunctionGetFinger()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 6;
+        CmdTag = (byte)eFunctionGet.GetFinger;
     }
 }

@@ -10,6 +10,6 @@ public class ReqFunctionGetHf : ReqBase
     public ReqFunctionGetHf()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 10;
+        CmdTag = (byte)eFunctionGet.GetHfCard;
     }
 }

@@ -10,6 +10,6 @@ public class ReqFunctionGetHumiture : ReqBase
     public ReqFunctionGetHumiture()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 2;
+        CmdTag = (byte)eFunctionGet.GetHumiture;
     }
 }

@@ -10,6 +10,6 @@ public class ReqFunctionGetInfraredTime : ReqBase
     public ReqFunctionGetInfraredTime()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 22;
+        CmdTag = (byte)eFunctionGet.InfraredTime;
     }
 }

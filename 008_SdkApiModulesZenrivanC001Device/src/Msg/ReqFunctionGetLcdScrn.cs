@@ -10,6 +10,6 @@ public class ReqFunctionGetLcdScrn : ReqBase
     public ReqFunctionGetLcdScrn()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 3;
+        CmdTag = (byte)eFunctionGet.GetLcdScrn;
     }
 }

@@ -12,6 +12,6 @@ public class ReqFunctionGetLn15 : ReqBase
     public ReqFunctionGetLn15()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 35;
+        CmdTag = (byte)eFunctionGet.LN15;
     }
 }

@@ -10,6 +10,6 @@ public class ReqFunctionGetLnLock : ReqBase
     public ReqFunctionGetLnLock()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 21;
+        CmdTag = (byte)eFunctionGet.LnLockCount;
     }
 }

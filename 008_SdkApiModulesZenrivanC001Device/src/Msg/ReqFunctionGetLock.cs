@@ -10,6 +10,6 @@ public class ReqFunctionGetLock : ReqBase
     public ReqFunctionGetLock()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 5;
+        CmdTag = (byte)eFunctionGet.GetLock;
     }
 }

@@ -10,6 +10,6 @@ public class ReqFunctionGetPhasedCount : ReqBase
     public ReqFunctionGetPhasedCount()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 38;
+        CmdTag = (byte)eFunctionGet.PhasedCount;
     }
 }

@@ -10,6 +10,6 @@ public class ReqFunctionGetRfid : ReqBase
     public ReqFunctionGetRfid()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 1;
+        CmdTag = (byte)eFunctionGet.GetRfid;
     }
 }

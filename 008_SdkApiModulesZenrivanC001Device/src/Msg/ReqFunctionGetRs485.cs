@@ -10,6 +10,6 @@ public class ReqFunctionGetRs485 : ReqBase
     public ReqFunctionGetRs485()
     {
         CmdType = eCmdType.FunctionGet;
-        CmdTag = 4;
+        CmdTag = (byte)eFunctionGet.GetRs485;
     }
 }

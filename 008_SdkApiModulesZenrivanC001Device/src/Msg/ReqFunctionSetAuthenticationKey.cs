@@ -15,7 +15,7 @@ public class ReqFunctionSetAuthenticationKey : ReqBase
     public ReqFunctionSetAuthenticationKey()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 25;
+        CmdTag = (byte)eFunctionSet.AuthenticationKey;
     }
 
     internal override void SendPacked()

@@ -15,7 +15,7 @@ public class ReqFunctionSetBeep : ReqBase
     public ReqFunctionSetBeep()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 19;
+        CmdTag = (byte)eFunctionSet.SetBeepControl;
     }
 
     internal override void SendPacked()

@@ -13,7 +13,7 @@ public class ReqFunctionSetDevTime : ReqBase
     public ReqFunctionSetDevTime()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 17;
+        CmdTag = (byte)eFunctionSet.SetDevTime;
     }
 
     internal override void SendPacked()

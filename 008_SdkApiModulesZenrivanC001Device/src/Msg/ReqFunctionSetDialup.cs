@@ -12,7 +12,7 @@ public class ReqFunctionSetDialup : ReqBase
     public ReqFunctionSetDialup()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 9;
+        CmdTag = (byte)eFunctionSet.SetDialup;
     }
 
     internal override void SendPacked()

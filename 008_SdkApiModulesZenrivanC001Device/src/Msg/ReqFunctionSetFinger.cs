@@ -13,7 +13,7 @@ public class ReqFunctionSetFinger : ReqBase
     public ReqFunctionSetFinger()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 6;
+        CmdTag = (byte)eFunctionSet.SetFinger;
     }
 
     internal override void SendPacked()

@@ -13,7 +13,7 @@ public class ReqFunctionSetHf : ReqBase
     public ReqFunctionSetHf()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 10;
+        CmdTag = (byte)eFunctionSet.SetHfCard;
     }
 
     internal override void SendPacked()

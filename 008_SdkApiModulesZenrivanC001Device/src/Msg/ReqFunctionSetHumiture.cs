@@ -12,7 +12,7 @@ public class ReqFunctionSetHumiture : ReqBase
     public ReqFunctionSetHumiture()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 2;
+        CmdTag = (byte)eFunctionSet.SetHumiture;
     }
 
     internal override void SendPacked()

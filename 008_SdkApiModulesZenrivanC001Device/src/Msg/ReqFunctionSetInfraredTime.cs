@@ -13,7 +13,7 @@ public class ReqFunctionSetInfraredTime : ReqBase
     public ReqFunctionSetInfraredTime()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 22;
+        CmdTag = (byte)eFunctionSet.InfraredTime;
     }
 
     internal override void SendPacked()

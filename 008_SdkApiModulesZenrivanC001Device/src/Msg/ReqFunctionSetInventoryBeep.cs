@@ -12,7 +12,7 @@ public class ReqFunctionSetInventoryBeep : ReqBase
     public ReqFunctionSetInventoryBeep()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 18;
+        CmdTag = (byte)eFunctionSet.SetInventoryBeep;
     }
 
     internal override void SendPacked()

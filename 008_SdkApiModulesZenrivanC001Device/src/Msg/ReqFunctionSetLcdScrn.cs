@@ -12,7 +12,7 @@ public class ReqFunctionSetLcdScrn : ReqBase
     public ReqFunctionSetLcdScrn()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 3;
+        CmdTag = (byte)eFunctionSet.SetLcdScrn;
     }
 
     internal override void SendPacked()

@@ -12,7 +12,7 @@ public class ReqFunctionSetLn15 : ReqBase
     public ReqFunctionSetLn15()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 35;
+        CmdTag = (byte)eFunctionSet.LN15;
     }
 
     internal override void SendPacked()

@@ -13,7 +13,7 @@ public class ReqFunctionSetLnLock : ReqBase
     public ReqFunctionSetLnLock()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 21;
+        CmdTag = (byte)eFunctionSet.LnLockCount;
     }
 
     internal override void SendPacked()

@@ -15,7 +15,7 @@ public class ReqFunctionSetLock : ReqBase
     public ReqFunctionSetLock()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 5;
+        CmdTag = (byte)eFunctionSet.SetLock;
     }
 
     internal override void SendPacked()

@@ -13,7 +13,7 @@ public class ReqFunctionSetPhasedCount : ReqBase
     public ReqFunctionSetPhasedCount()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 38;
+        CmdTag = (byte)eFunctionSet.PhasedCount;
     }
 
     internal override void SendPacked()

@@ -13,7 +13,7 @@ public class ReqFunctionSetResume : ReqBase
     public ReqFunctionSetResume()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 37;
+        CmdTag = (byte)eFunctionSet.Resume;
     }
 
     internal override void SendPacked()

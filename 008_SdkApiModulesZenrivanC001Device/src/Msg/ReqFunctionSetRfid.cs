@@ -22,7 +22,7 @@ public class ReqFunctionSetRfid : ReqBase
     public ReqFunctionSetRfid()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 1;
+        CmdTag = (byte)eFunctionSet.SetRfid;
     }
 
     internal override void SendPacked()

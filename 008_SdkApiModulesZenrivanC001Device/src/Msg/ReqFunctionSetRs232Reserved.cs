@@ -13,7 +13,7 @@ public class ReqFunctionSetRs232Reserved : ReqBase
     public ReqFunctionSetRs232Reserved()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 36;
+        CmdTag = (byte)eFunctionSet.Rs232Reserved;
     }
 
     internal override void SendPacked()

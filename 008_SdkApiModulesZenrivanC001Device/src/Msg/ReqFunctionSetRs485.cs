@@ -14,7 +14,7 @@ public class ReqFunctionSetRs485 : ReqBase
     public ReqFunctionSetRs485()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 4;
+        CmdTag = (byte)eFunctionSet.SetRs485;
     }
 
     internal override void SendPacked()

@@ -12,7 +12,7 @@ public class ReqFunctionSetSignalGpi : ReqBase
     public ReqFunctionSetSignalGpi()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 8;
+        CmdTag = (byte)eFunctionSet.SetSignalGpi;
     }
 
     internal override void SendPacked()

@@ -12,7 +12,7 @@ public class ReqFunctionSetTimezone : ReqBase
     public ReqFunctionSetTimezone()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 34;
+        CmdTag = (byte)eFunctionSet.Timezone;
     }
 
     internal override void SendPacked()

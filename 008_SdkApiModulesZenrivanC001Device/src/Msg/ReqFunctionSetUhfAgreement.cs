@@ -12,7 +12,7 @@ public class ReqFunctionSetUhfAgreement : ReqBase
     public ReqFunctionSetUhfAgreement()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 33;
+        CmdTag = (byte)eFunctionSet.UhfAgreement;
     }
 
     internal override void SendPacked()

@@ -20,7 +20,7 @@ public class ReqFunctionSetUhfBaseBand : ReqBase
     public ReqFunctionSetUhfBaseBand()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 14;
+        CmdTag = (byte)eFunctionSet.SetUhfBaseband;
     }
 
     internal override void SendPacked()

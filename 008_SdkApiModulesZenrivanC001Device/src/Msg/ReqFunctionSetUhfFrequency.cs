@@ -13,7 +13,7 @@ public class ReqFunctionSetUhfFrequency : ReqBase
     public ReqFunctionSetUhfFrequency()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 15;
+        CmdTag = (byte)eFunctionSet.SetUhfFrequency;
     }
 
     internal override void SendPacked()

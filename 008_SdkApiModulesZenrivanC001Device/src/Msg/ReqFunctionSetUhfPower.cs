@@ -18,7 +18,7 @@ public class ReqFunctionSetUhfPower : ReqBase
     public ReqFunctionSetUhfPower()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 13;
+        CmdTag = (byte)eFunctionSet.SetUhfPower;
     }
 
     internal override void SendPacked()

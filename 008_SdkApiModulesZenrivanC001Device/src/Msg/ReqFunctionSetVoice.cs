@@ -12,7 +12,7 @@ public class ReqFunctionSetVoice : ReqBase
     public ReqFunctionSetVoice()
     {
         CmdType = eCmdType.FunctionSet;
-        CmdTag = 7;
+        CmdTag = (byte)eFunctionSet.SetVoice;
     }
 
     internal override void SendPacked()

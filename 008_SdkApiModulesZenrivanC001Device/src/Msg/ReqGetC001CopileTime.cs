@@ -14,6 +14,6 @@ public class ReqGetC001CopileTime : ReqBase
     public ReqGetC001CopileTime()
     {
         CmdType = eCmdType.DeviceMsg;
-        CmdTag = 4;
+        CmdTag = (byte)eDeviceMsg.GetCompileTime;
     }
 }

@@ -12,6 +12,6 @@ public class ReqGetC001Hardware : ReqBase
     public ReqGetC001Hardware()
     {
         CmdType = eCmdType.DeviceMsg;
-        CmdTag = 2;
+        CmdTag = (byte)eDeviceMsg.GetHardwareVersion;
     }
 }

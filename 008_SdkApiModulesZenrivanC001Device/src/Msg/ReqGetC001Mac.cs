@@ -12,6 +12,6 @@ public class ReqGetC001Mac : ReqBase
     public ReqGetC001Mac()
     {
         CmdType = eCmdType.DeviceMsg;
-        CmdTag = 1;
+        CmdTag = (byte)eDeviceMsg.GetMac;
     }
 }

@@ -15,6 +15,6 @@ public class ReqGetC001PowerOnTime : ReqBase
     public ReqGetC001PowerOnTime()
     {
         CmdType = eCmdType.DeviceMsg;
-        CmdTag = 5;
+        CmdTag = (byte)eDeviceMsg.GetPowerOnTime;
     }
 }

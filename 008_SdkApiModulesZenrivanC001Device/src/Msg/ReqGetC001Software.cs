@@ -12,6 +12,6 @@ public class ReqGetC001Software : ReqBase
     public ReqGetC001Software()
     {
         CmdType = eCmdType.DeviceMsg;
-        CmdTag = 3;
+        CmdTag = (byte)eDeviceMsg.GetSoftwareVersion;
     }
 }

@@ -14,7 +14,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // A status query with no data bytes, sharing the Lock type with the open commands.
             this.CmdType = eCmdType.Lock;
-            this.CmdTag = 0x02;
+            this.CmdTag = (byte)eLock.NotifyStatus;
         }
     }
 }

@@ -10,6 +10,6 @@ public class ReqGpiSignal : ReqBase
     public ReqGpiSignal()
     {
         CmdType = eCmdType.SignalGpi;
-        CmdTag = 2;
+        CmdTag = (byte)eSignalGpi.GetGpi;
     }
 }

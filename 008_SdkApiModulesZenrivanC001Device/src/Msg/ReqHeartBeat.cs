@@ -10,6 +10,6 @@ public class ReqHeartBeat : ReqBase
     internal ReqHeartBeat()
     {
         base.CmdType = eCmdType.HartBeat;
-        CmdTag = 2;
+        CmdTag = (byte)eHartBeat.SoftHartBeat;
     }
 }

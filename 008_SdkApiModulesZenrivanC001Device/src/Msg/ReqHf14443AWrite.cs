@@ -38,7 +38,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
             // The packed layout is Verify, BlockCount, OffsetAddr, 6 password bytes, then the
             // block data.
             this.CmdType = eCmdType.HFCard;
-            this.CmdTag = 0x06;
+            this.CmdTag = (byte)eHFCard.WriteData;
         }
 
         internal override void SendPacked()

@@ -33,7 +33,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // Only Count and StartAddr are sent; Uid and BlockData are not packed.
             this.CmdType = eCmdType.HFCard;
-            this.CmdTag = 0x08;
+            this.CmdTag = (byte)eHFCard.ISO15693Read;
         }
 
         internal override void SendPacked()

@@ -36,7 +36,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // Uid is not packed; only count, address and data are sent.
             this.CmdType = eCmdType.HFCard;
-            this.CmdTag = 0x09;
+            this.CmdTag = (byte)eHFCard.ISO15693Write;
         }
 
         internal override void SendPacked()

@@ -15,7 +15,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // Sent with no data bytes.
             this.CmdType = eCmdType.HFCard;
-            this.CmdTag = 0x0A;
+            this.CmdTag = (byte)eHFCard.ModuleVersion;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // Sent with no data bytes.
             this.CmdType = eCmdType.HFCard;
-            this.CmdTag = 0x05;
+            this.CmdTag = (byte)eHFCard.GetIdCardNum;
         }
     }
 }

@@ -38,7 +38,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // BlockData is not packed; this read request sends only the 9-byte header.
             this.CmdType = eCmdType.HFCard;
-            this.CmdTag = 0x03;
+            this.CmdTag = (byte)eHFCard.ReadUserData;
         }
         internal override void SendPacked()
         {

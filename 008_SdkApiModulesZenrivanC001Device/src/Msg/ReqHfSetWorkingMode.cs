@@ -18,7 +18,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // A single byte is sent, and it is inverted from the flag.
             this.CmdType = eCmdType.HFCard;
-            this.CmdTag = 0x04;
+            this.CmdTag = (byte)eHFCard.SetReadMode;
         }
 
         internal override void SendPacked()

@@ -20,7 +20,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqHfr8FindModule()
         {
             CmdType = eCmdType.Hfr8Module;
-            CmdTag = 0x09;
+            CmdTag = (byte)eHfr8Module.FindHfr8;
         }
 
         internal override void SendPacked()

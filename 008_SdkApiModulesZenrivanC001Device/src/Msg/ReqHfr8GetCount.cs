@@ -15,7 +15,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqHfr8GetCount()
         {
             CmdType = eCmdType.Hfr8Module;
-            CmdTag = 0x08;
+            CmdTag = (byte)eHfr8Module.GetCount;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqHfr8GetReportTime()
         {
             CmdType = eCmdType.Hfr8Module;
-            CmdTag = 0x05;
+            CmdTag = (byte)eHfr8Module.GetReportTime;
         }
     }
 }

@@ -17,7 +17,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqHfr8GetSerialNum()
         {
             CmdType = eCmdType.Hfr8Module;
-            CmdTag = 0x02;
+            CmdTag = (byte)eHfr8Module.GetSerialNum;
         }
         internal override void SendPacked()
         {

@@ -15,7 +15,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqHfr8GetTag()
         {
             CmdType = eCmdType.Hfr8Module;
-            CmdTag = 0x0A;
+            CmdTag = (byte)eHfr8Module.GetTag;
         }
         internal override void SendPacked()
         {

@@ -17,7 +17,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqHfr8GetVersion()
         {
             CmdType = eCmdType.Hfr8Module;
-            CmdTag = 0x03;
+            CmdTag = (byte)eHfr8Module.GetVersion;
         }
         internal override void SendPacked()
         {

@@ -12,7 +12,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqHfr8ReportOnOff()
         {
             CmdType = eCmdType.Hfr8Module;
-            CmdTag = 0x0B;
+            CmdTag = (byte)eHfr8Module.ReportOnOff;
         }
         internal override void SendPacked()
         {

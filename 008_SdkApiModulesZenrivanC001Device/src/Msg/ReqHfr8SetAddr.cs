@@ -15,7 +15,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqHfr8SetAddr()
         {
             CmdType = eCmdType.Hfr8Module;
-            CmdTag = 0x01;
+            CmdTag = (byte)eHfr8Module.SetAddr;
         }
 
         internal override void SendPacked()

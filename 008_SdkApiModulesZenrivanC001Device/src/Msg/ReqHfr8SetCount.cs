@@ -12,7 +12,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqHfr8SetCount()
         {
             CmdType = eCmdType.Hfr8Module;
-            CmdTag = 0x07;
+            CmdTag = (byte)eHfr8Module.SetCount;
         }
 
         internal override void SendPacked()

@@ -13,7 +13,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqHfr8SetReportTime()
         {
             CmdType = eCmdType.Hfr8Module;
-            CmdTag = 0x06;
+            CmdTag = (byte)eHfr8Module.SetReportTime;
         }
 
         internal override void SendPacked()

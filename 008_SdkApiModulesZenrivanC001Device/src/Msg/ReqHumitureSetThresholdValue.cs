@@ -12,7 +12,7 @@ public class ReqHumitureSetThresholdValue : ReqBase
     public ReqHumitureSetThresholdValue()
     {
         CmdType = eCmdType.Humiture;
-        CmdTag = 4;
+        CmdTag = (byte)eHumiture.SetThresholdValue;
     }
 
     internal override void SendPacked()

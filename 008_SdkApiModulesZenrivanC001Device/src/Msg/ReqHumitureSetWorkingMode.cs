@@ -17,7 +17,7 @@ public class ReqHumitureSetWorkingMode : ReqBase
     public ReqHumitureSetWorkingMode()
     {
         CmdType = eCmdType.Humiture;
-        CmdTag = 3;
+        CmdTag = (byte)eHumiture.SetHumitureMode;
     }
 
     internal override void SendPacked()

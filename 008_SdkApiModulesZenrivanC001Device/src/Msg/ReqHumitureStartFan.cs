@@ -10,6 +10,6 @@ public class ReqHumitureStartFan : ReqBase
     public ReqHumitureStartFan()
     {
         CmdType = eCmdType.Humiture;
-        CmdTag = 2;
+        CmdTag = (byte)eHumiture.StartTheFan;
     }
 }

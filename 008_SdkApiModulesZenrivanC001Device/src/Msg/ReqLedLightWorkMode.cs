@@ -19,7 +19,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqLedLightWorkMode()
         {
             this.CmdType = eCmdType.LED;
-            this.CmdTag = 0x05;
+            this.CmdTag = (byte)eLED.SetLightLedMode;
         }
 
         internal override void SendPacked()

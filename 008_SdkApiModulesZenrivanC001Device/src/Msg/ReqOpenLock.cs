@@ -14,7 +14,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // Sent with no data bytes, so it matches ReqC02LockOpen with LockNum left at zero.
             this.CmdType = eCmdType.Lock;
-            this.CmdTag = 0x01;
+            this.CmdTag = (byte)eLock.OpenLock;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // Sent with no data bytes.
             this.CmdType = eCmdType.RFID;
-            this.CmdTag = 0x18;
+            this.CmdTag = (byte)eRFID.ResumeTagCountGet;
         }
     }
 }

@@ -28,7 +28,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // The data is read time, then antenna number, with an optional TID flag byte.
             this.CmdType = eCmdType.RFID;
-            this.CmdTag = 0x0A;
+            this.CmdTag = (byte)eRFID.e_Ant_check;
         }
         internal override void SendPacked()
         {

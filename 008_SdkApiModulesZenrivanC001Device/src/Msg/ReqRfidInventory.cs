@@ -23,7 +23,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // The data is the read count, with an optional trailing TID flag.
             this.CmdType = eCmdType.RFID;
-            this.CmdTag = 0x02;
+            this.CmdTag = (byte)eRFID.StartReadTags;
         }
 
         internal override void SendPacked()

@@ -28,7 +28,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // The data holds the read time, 4 antenna slots, and an optional TID flag at index 5.
             this.CmdType = eCmdType.RFID;
-            this.CmdTag = 0x0E;
+            this.CmdTag = (byte)eRFID.MoreAntCheck;
         }
 
         internal override void SendPacked()

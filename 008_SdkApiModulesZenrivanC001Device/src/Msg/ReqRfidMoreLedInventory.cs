@@ -22,7 +22,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         {
             // The filter is serialized into the data bytes.
             this.CmdType = eCmdType.RFID;
-            this.CmdTag = 0x15;
+            this.CmdTag = (byte)eRFID.MoreLedInventory;
         }
         internal override void SendPacked()
         {

@@ -10,6 +10,6 @@ public class ReqRfidMoreLedStop : ReqBase
     public ReqRfidMoreLedStop()
     {
         CmdType = eCmdType.RFID;
-        CmdTag = 22;
+        CmdTag = (byte)eRFID.MoreLenStop;
     }
 }

@@ -10,6 +10,6 @@ public class ReqRfidStopInventory : ReqBase
     public ReqRfidStopInventory()
     {
         base.CmdType = eCmdType.RFID;
-        CmdTag = 3;
+        CmdTag = (byte)eRFID.StopReadTags;
     }
 }

@@ -18,7 +18,7 @@ public class ReqRfidWriteEpc : ReqBase
     public ReqRfidWriteEpc()
     {
         CmdType = eCmdType.RFID;
-        CmdTag = 11;
+        CmdTag = (byte)eRFID.WriteEpc;
     }
 
     internal override void SendPacked()

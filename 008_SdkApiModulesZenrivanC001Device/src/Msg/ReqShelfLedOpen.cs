@@ -28,7 +28,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqShelfLedOpen()
         {
             this.CmdType = eCmdType.LED;
-            this.CmdTag = 0x07;
+            this.CmdTag = (byte)eLED.shelf_led_open;
         }
 
         internal override void SendPacked()

@@ -10,6 +10,6 @@ public class ReqSignalGpiGet : ReqBase
     public ReqSignalGpiGet()
     {
         base.CmdType = eCmdType.SignalGpi;
-        CmdTag = 2;
+        CmdTag = (byte)eSignalGpi.GetGpi;
     }
 }

@@ -21,7 +21,7 @@ public class ReqUpdateApp : ReqBase
     public ReqUpdateApp()
     {
         CmdType = eCmdType.Upgrade;
-        CmdTag = 1;
+        CmdTag = (byte)eUpgrade.UpgradeApp;
     }
 
     internal override void SendPacked()

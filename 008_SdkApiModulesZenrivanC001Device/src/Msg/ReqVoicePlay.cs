@@ -12,7 +12,7 @@ public class ReqVoicePlay : ReqBase
     public ReqVoicePlay()
     {
         CmdType = eCmdType.Audio;
-        CmdTag = 1;
+        CmdTag = (byte)eAudio.Start;
     }
 
     internal override void SendPacked()

@@ -14,7 +14,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqWeighGetSysCfg()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x06;
+            CmdTag = (byte)eWeigh.GetSysCfg;
         }
 
         internal override void SendPacked()

@@ -12,7 +12,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqWeighMackZero()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x03;
+            CmdTag = (byte)eWeigh.MakeZero;
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqWeighRead()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x01;
+            CmdTag = (byte)eWeigh.ReadWeight;
         }
 
         internal override void SendPacked()

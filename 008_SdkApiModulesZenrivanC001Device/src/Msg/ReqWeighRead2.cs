@@ -14,7 +14,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqWeighRead2()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x0e;
+            CmdTag = (byte)eWeigh.ReadWeight2;
         }
 
         internal override void SendPacked()

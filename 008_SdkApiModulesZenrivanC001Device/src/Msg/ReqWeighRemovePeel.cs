@@ -12,7 +12,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqWeighRemovePeel()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x02;
+            CmdTag = (byte)eWeigh.RemovePeel;
         }
 
         internal override void SendPacked()

@@ -16,7 +16,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqWeighScreenArg()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x0d;
+            CmdTag = (byte)eWeigh.ScreenArg;
         }
 
         internal override void SendPacked()

@@ -14,7 +14,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqWeighSetDisplayScreen()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x09;
+            CmdTag = (byte)eWeigh.SetDisplayScreen;
         }
         internal override void SendPacked()
         {

@@ -13,7 +13,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqWeighSetModuleCount()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x07;
+            CmdTag = (byte)eWeigh.SetModuleCount;
         }
 
         internal override void SendPacked()

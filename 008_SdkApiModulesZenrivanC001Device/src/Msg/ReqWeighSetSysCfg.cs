@@ -14,7 +14,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqWeighSetSysCfg()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x05;
+            CmdTag = (byte)eWeigh.SetSysCfg;
         }
 
         internal override void SendPacked()

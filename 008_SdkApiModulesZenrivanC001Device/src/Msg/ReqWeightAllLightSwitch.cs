@@ -15,7 +15,7 @@ public class ReqWeightAllLightSwitch : ReqBase
     public ReqWeightAllLightSwitch()
     {
         CmdType = eCmdType.Weigh;
-        CmdTag = 20;
+        CmdTag = (byte)eWeigh.AllLightSwitch;
     }
 
     internal override void SendPacked()

@@ -16,7 +16,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqWeightAutoSwitch()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x0B;
+            CmdTag = (byte)eWeigh.SwitchOnOff;
         }
 
         internal override void SendPacked()

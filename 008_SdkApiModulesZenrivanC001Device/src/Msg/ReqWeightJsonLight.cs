@@ -13,7 +13,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg
         public ReqWeightJsonLight()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x13;
+            CmdTag = (byte)eWeigh.JsonLight;
         }
 
         internal override void SendPacked()

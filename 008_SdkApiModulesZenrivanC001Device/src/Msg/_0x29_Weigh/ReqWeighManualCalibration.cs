@@ -15,7 +15,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg._0x29_Weigh
         public ReqWeighManualCalibration()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x0F;
+            CmdTag = (byte)eWeigh.ManualCalibration;
         }
 
         internal override void SendPacked()

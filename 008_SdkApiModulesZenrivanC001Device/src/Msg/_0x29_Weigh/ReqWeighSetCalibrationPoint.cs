@@ -11,7 +11,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg._0x29_Weigh
         public ReqWeighSetCalibrationPoint()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x12;
+            CmdTag = (byte)eWeigh.SetCalibrationPoint;
         }
 
         internal override void SendPacked()

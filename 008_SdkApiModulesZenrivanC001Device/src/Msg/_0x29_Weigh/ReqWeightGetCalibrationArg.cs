@@ -12,7 +12,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Msg._0x29_Weigh
         public ReqWeightGetCalibrationArg()
         {
             CmdType = eCmdType.Weigh;
-            CmdTag = 0x11;
+            CmdTag = (byte)eWeigh.GetCalibration;
         }
 
         internal override void SendPacked()

@@ -19,7 +19,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqSetDoorWriteListAutoAdd() : base()
         {
             CmdType = eCmdType.DoorFuncSet;
-            CmdTag = 4;
+            CmdTag = (byte)eDoorFunc.WhiteListAuto;
         }
 
         internal override void SendPacked()
@@ -47,7 +47,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqSetDoorAlarmCount() : base()
         {
             CmdType = eCmdType.DoorFuncSet;
-            CmdTag = 5;
+            CmdTag = (byte)eDoorFunc.AlarmCount;
         }
 
         internal override void SendPacked()
@@ -70,7 +70,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqSetDoorFuncEnable() : base()
         {
             CmdType = eCmdType.DoorFuncSet;
-            CmdTag = 1;
+            CmdTag = (byte)eDoorFunc.FuncEnable;
         }
 
         internal override void SendPacked()
@@ -94,7 +94,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqSetDoorStartOrStopWrokTime() : base()
         {
             CmdType = eCmdType.DoorFuncSet;
-            CmdTag = 3;
+            CmdTag = (byte)eDoorFunc.StartStopArg;
         }
 
         internal override void SendPacked()
@@ -113,7 +113,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqSetDoorArgMsg() : base()
         {
             CmdType = eCmdType.DoorFuncSet;
-            CmdTag = 2;
+            CmdTag = (byte)eDoorFunc.DoorMsg;
         }
 
         internal override void SendPacked()
@@ -138,7 +138,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqGetDoorWriteListAutoAdd() : base()
         {
             CmdType = eCmdType.DoorFuncGet;
-            CmdTag = 4;
+            CmdTag = (byte)eDoorFunc.WhiteListAuto;
         }
     }
     /// <summary>
@@ -153,7 +153,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqGetDoorAlarmCount() : base()
         {
             CmdType = eCmdType.DoorFuncGet;
-            CmdTag = 5;
+            CmdTag = (byte)eDoorFunc.AlarmCount;
         }
     }
     /// <summary>
@@ -166,7 +166,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqGetDoorFuncEnable() : base()
         {
             CmdType = eCmdType.DoorFuncGet;
-            CmdTag = 1;
+            CmdTag = (byte)eDoorFunc.FuncEnable;
         }
     }
     /// <summary>
@@ -184,7 +184,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqGetDoorStartOrStopWorkTime() : base()
         {
             CmdType = eCmdType.DoorFuncGet;
-            CmdTag = 3;
+            CmdTag = (byte)eDoorFunc.StartStopArg;
         }
     }
     /// <summary>
@@ -197,7 +197,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqGetDoorArgMsg() : base()
         {
             CmdType = eCmdType.DoorFuncGet;
-            CmdTag = 2;
+            CmdTag = (byte)eDoorFunc.DoorMsg;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetReadAllTag() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 1;
+            CmdTag = (byte)eKeyCabinet.ReadAllTag;
         }
     }
     /// <summary>
@@ -28,7 +28,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetReadSingleTag() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 2;
+            CmdTag = (byte)eKeyCabinet.ReadSingleTag;
         }
         internal override void SendPacked()
         {
@@ -45,7 +45,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetOpenKeyLock() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 3;
+            CmdTag = (byte)eKeyCabinet.OpenKeyLock;
         }
         internal override void SendPacked()
         {
@@ -69,7 +69,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetBlueLightFlicker() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 4;
+            CmdTag = (byte)eKeyCabinet.BuleLightFilcker;
         }
         internal override void SendPacked()
         {
@@ -86,7 +86,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetReboot() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 5;
+            CmdTag = (byte)eKeyCabinet.Reboot;
         }
         internal override void SendPacked()
         {
@@ -102,7 +102,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetGetKeyCount() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 7;
+            CmdTag = (byte)eKeyCabinet.GetKeyCount;
         }
     }
     /// <summary>
@@ -114,7 +114,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetSetKeyCount() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 6;
+            CmdTag = (byte)eKeyCabinet.SetKeyCount;
         }
         internal override void SendPacked()
         {
@@ -136,7 +136,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetGetSystem() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 8;
+            CmdTag = (byte)eKeyCabinet.GetSystem;
         }
         internal override void SendPacked()
         {
@@ -153,7 +153,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetSetAddress() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 9;
+            CmdTag = (byte)eKeyCabinet.SetAddres;
         }
         internal override void SendPacked()
         {
@@ -173,7 +173,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetShowAddress() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 10;
+            CmdTag = (byte)eKeyCabinet.ShowAddress;
         }
         internal override void SendPacked()
         {
@@ -193,7 +193,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetForcedUnlock() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 11;
+            CmdTag = (byte)eKeyCabinet.ForcedUnlock;
         }
         internal override void SendPacked()
         {

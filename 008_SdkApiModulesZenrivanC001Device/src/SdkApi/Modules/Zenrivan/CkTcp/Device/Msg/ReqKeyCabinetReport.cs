@@ -13,7 +13,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetReportType() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 14;
+            CmdTag = (byte)eKeyCabinet.ReportType;
         }
         internal override void SendPacked()
         {
@@ -33,7 +33,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetReportEnable() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 13;
+            CmdTag = (byte)eKeyCabinet.ReportEnable;
         }
         internal override void SendPacked()
         {
@@ -52,7 +52,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetGetReportArg() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 15;
+            CmdTag = (byte)eKeyCabinet.GetReportArg;
         }
     }
    
@@ -65,7 +65,7 @@ namespace SdkApi.Modules.Zenrivan.CkTcp.Device.Msg
         public ReqKeyCabinetSetAutoAddrs() : base()
         {
             CmdType = eCmdType.KeyCabinet;
-            CmdTag = 16;
+            CmdTag = (byte)eKeyCabinet.SetAutoAddrs;
         }
         internal override void SendPacked()
         {
