@@ -7,10 +7,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Zenrivan
     public class ZenrivanDeviceInfo : DeviceInfo
     {
         /// <summary>
-        /// Hides the base Status, so callers holding a DeviceInfo reference read the base value
-        /// instead.
+        /// Ready while the board driver is ready, Error otherwise.
         /// </summary>
-        public new DeviceStatusEnum Status => ZenrivanDevice != null && ZenrivanDevice.IsReady
+        public DeviceStatusEnum Status => ZenrivanDevice != null && ZenrivanDevice.IsReady
             ? DeviceStatusEnum.Ready : DeviceStatusEnum.Error;
 
         public bool Activated { get; set; }
