@@ -11,10 +11,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
     public class RFIDChannelDeviceInfo : DeviceInfo
     {
         /// <summary>
-        /// Hides the base Status, so callers holding a DeviceInfo reference see the base value
-        /// instead; this one is Ready only while a reader is attached and ready.
+        /// Ready only while a reader is attached and ready.
         /// </summary>
-        public new DeviceStatusEnum Status
+        public DeviceStatusEnum Status
         {
             get
             {

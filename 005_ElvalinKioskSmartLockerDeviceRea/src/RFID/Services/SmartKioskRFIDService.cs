@@ -33,9 +33,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Readers.RFID.Services
         public List<RFIDChannelDeviceInfo> Devices { get; set; } = new List<RFIDChannelDeviceInfo>();
 
         /// <summary>
-        /// Hides the base logger with the one passed to the constructor.
+        /// The logger passed to the constructor.
         /// </summary>
-        private new IPlatformLogger<SmartKioskRFIDService> Logger { get; }
+        private IPlatformLogger<SmartKioskRFIDService> Logger { get; }
 
         public SmartKioskRFIDService(IPlatformLogger<SmartKioskRFIDService> log, IServiceManager serviceManager, IPlatformProcessor platformProcessor, IPlatformConfiguration platformConfiguration) : base(log, serviceManager)
         {
