@@ -73,7 +73,7 @@ namespace SdkApi.Modules.Zenrivan.C001.Device.Res
             NotifyAdditiveAttributeA(recv);
 
             //IP(4)    MAC(6)         Device_type
-            long typeLen = (long)DataConverts.Bytes_To_Uint(CmdLenByte) - 10L;
+            long typeLen = DataConverts.Bytes_To_Uint(CmdLenByte) - 10L;
             long availableLen = (CmdData?.Length ?? 0) - 10L;
             // Clamped to what was actually received and never negative, so a short or overstated
             // length does not overrun.
