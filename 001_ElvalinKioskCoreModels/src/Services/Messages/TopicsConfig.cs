@@ -6,7 +6,7 @@ namespace Elvalin.Kiosk.Core.Models.Services.Messages
     public class TopicsConfig
     {
         /// <summary>Name.</summary>
-        public global::System.String Name { get; set; }
+        public string Name { get; set; }
 
         public int Throttling { get; set; }
     }

@@ -441,8 +441,6 @@ public class SystemServices : ISystemServices
             return;
         }
 
-        var pid = prc.Id;
-
         try
         {
             if (item.StopCommands != null && item.StopCommands.Length > 0)
