@@ -180,8 +180,7 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
                                 {
                                     lastRebootTime = DateTime.Now;
                                     InitDevice();
-                                    SetState(RfidDeviceState.Idle);
-                                    ScanChannels();
+                                    RescanChannels();
                                     return;
                                 }
                                 break;
@@ -222,6 +221,16 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
             if (DeviceState == RfidDeviceState.ChannelScan) SetState(error ? RfidDeviceState.Error : RfidDeviceState.Idle);
         }
     }
+    /// <summary>
+    /// Scans the channels afresh from Idle, for a reader that has no inventory running (or was
+    /// just rebooted), so the scan is not refused as overlapping the state it leaves.
+    /// </summary>
+    private void RescanChannels()
+    {
+        SetState(RfidDeviceState.Idle);
+        ScanChannels();
+    }
+
     public void ScanBatchChannels()
     {
         if (Gate == null) return;
@@ -426,13 +435,8 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
                 }
             }
 
-            // No inventory runs, so the reader leaves Inventory before the rescan, which keeps the
-            // state it finds.
-            if (needRescan)
-            {
-                SetState(RfidDeviceState.Idle);
-                ScanChannels();
-            }
+            // The rescan sets the state itself, so the finally below leaves it.
+            if (needRescan) RescanChannels();
         }
         finally
         {
@@ -508,12 +512,7 @@ public class RFIDDevice : ISilionRFIDDevice, IRFIDDevice
             }
         }
 
-        // No inventory runs, so the reader leaves Inventory before the rescan.
-        if (needRescan)
-        {
-            SetState(RfidDeviceState.Idle);
-            ScanChannels();
-        }
+        if (needRescan) RescanChannels();
         if (invalidSession)
         {
             Logger.LogWarning("Silion RFID: getasynctags err_code 20011 (Invalid operation) — async inventory session lost, restarting");

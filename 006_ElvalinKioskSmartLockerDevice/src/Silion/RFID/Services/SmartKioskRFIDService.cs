@@ -232,9 +232,9 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Silion.RFID.Services
             bool useMock = PlatformConfiguration.GetValue("Platform", "Kiosk", "UseMock") == "1";
             string rssiStr = PlatformConfiguration.GetValue("Platform", "Kiosk", "RFID.MinimumRSSI").Trim();
             int minimumRssi = -10000;
-            // int.TryParse writes 0 to minimumRssi when the text does not parse, so a non-numeric
-            // setting falls back to -10000, as an empty one does.
-            if (!string.IsNullOrEmpty(rssiStr) && !int.TryParse(rssiStr, out minimumRssi)) minimumRssi = -10000;
+            // int.TryParse writes 0 to minimumRssi when the text does not parse, so an empty or
+            // non-numeric setting falls back to -10000.
+            if (!int.TryParse(rssiStr, out minimumRssi)) minimumRssi = -10000;
             lock (Devices)
             {
                 Devices.Clear();
