@@ -110,13 +110,11 @@ namespace Elvalin.Kiosk.SmartLocker.Device.Models
         public EnrollItemsRequest StopEnroll()
         {
             StopAndWaitTask();
-            EnrollItemsRequest data;
             lock(ChannelInfoStashFull){
-                data = new EnrollItemsRequest(){
+                return new EnrollItemsRequest(){
                     Channels = ChannelInfoStashFull.ToArray()
                 };
             }
-            return data;
         }
 
         /// <summary>
